@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+namespace BrideTo
+{
+	static class Program
+	{
+		/// <summary>
+		/// Windows Forms needs a single-threaded apartment on the UI thread.
+		/// </summary>
+		[STAThread]
+		static void Main ()
+		{
+			Application.EnableVisualStyles ();
+			Application.SetCompatibleTextRenderingDefault (false);
+			Application.Run (new Main_ZALRIVO ());
+		}
+	}
+}
