@@ -614,16 +614,16 @@ namespace UHF_TAG_AP
         /// <summary>
         /// Mode 1 fills the port list; any other mode checks whether rPort exists. Names are cut at
         /// the first non-digit after "COM", so any extra characters after the digits are ignored in
-        /// both uses.
+        /// both uses. Mono's /dev/tty* names are taken whole.
         /// </summary>
         private bool PortExists(string rPort, byte Mode)
         {
             foreach (string PortName in SerialPort.GetPortNames())
             {
-                if (PortName.Substring(0, 3) == "COM")
+                if (PortName.Substring(0, 3) == "COM" || PortName.StartsWith("/dev/"))
                 {
                     string CleanName = PortName;
-                    for (int i = 3; i < PortName.Length; i++)
+                    for (int i = 3; i < PortName.Length && PortName[0] != '/'; i++)
                     {
                         byte[] CharCode = Encoding.Default.GetBytes(PortName.Substring(i, 1));
                         if (CharCode[0] > 57 || CharCode[0] < 48)
