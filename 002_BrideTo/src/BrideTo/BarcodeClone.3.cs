@@ -7,7 +7,6 @@ using mtAPIr;
 using mtAPIu;
 using dalvoNo;
 using CommonBase;
-using RichTextBoxPrint;
 using System.Net.NetworkInformation;
 using ZXing;
 using ZXing.QrCode;

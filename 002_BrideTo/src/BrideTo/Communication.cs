@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Media;
-using BrideTo.Calling;
 using System.IO.Ports;
 
 namespace BrideTo

@@ -106,7 +106,6 @@ namespace BrideTo
         private const byte Item_UHF_TAG_Channel = 206;
         private const byte Item_UHF_TAG_Default = 250;
 
-        private System.Windows.Forms.ListView ObjListView;
 
         private bool KeyInputState;
         private bool KeyInputChanged;

@@ -1,5 +1,4 @@
 using System;
-using mtAPI;
 
 namespace BrideTo
 {

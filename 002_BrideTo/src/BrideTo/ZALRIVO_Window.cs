@@ -7,7 +7,6 @@ using System.Threading;
 using Microsoft.Win32;
 using RichTextBoxPrintCtrl;
 
-using mtUSBservice;
 
 
 namespace BrideTo

@@ -8,9 +8,9 @@ using System.IO;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-namespace ZALRIVO
+namespace BrideTo
 {
-    public class MyParameter
+    public partial class MyParameter
     {
         #region public static
         public static bool blProgramRun = false;
@@ -20,7 +20,7 @@ namespace ZALRIVO
         public static string[] LanguageCollectStr;
         public static byte CheckTableState = 0;
         public static short CheckTab_Place;
-        public static byte CheckTab_Index;
+        public static short CheckTab_Index;
         public static byte TreeItemNumber = 0;
         public static string EditFormatStr;
         public static short EditFormatShow;
@@ -66,7 +66,7 @@ namespace ZALRIVO
         /// <summary>
         /// 判斷目前作業系統是否為 64 位元
         /// </summary>
-        private static bool Is64BitOperatingSystem
+        public static bool Is64BitOperatingSystem
         {
             get
             {
@@ -235,17 +235,23 @@ namespace ZALRIVO
             byte Language = Properties.Settings.Default.Language;
 
 
-            if (Language == 2)
+            if (Language == 1)
             {
 
                 LanguagePath = ProgramPlace + "\\Language\\Definition.txt";
             }
 
 
-            else if (Language == 1)
+            else if (Language == 2)
             {
 
                 LanguagePath = ProgramPlace + "\\Language\\Traditional.txt";
+            }
+
+            else if (Language == 3)
+            {
+
+                LanguagePath = ProgramPlace + "\\Language\\Japanese.txt";
             }
 
             else
@@ -259,7 +265,7 @@ namespace ZALRIVO
             {
 
                 LanguageCollectStr = File.ReadAllLines(LanguagePath, Encoding.Default);
-                if (LanguageCollectStr.Length > 230)
+                if (LanguageCollectStr.Length > 286)
                 {
                     return (true);
                 }
@@ -272,7 +278,7 @@ namespace ZALRIVO
         #region public void LoadEnglish
         public static void LoadEnglish()
         {
-            LanguageCollectStr = new string[236];
+            LanguageCollectStr = new string[287];
 
             LanguageCollectStr[0] = "Save-Exit (&S)";
             LanguageCollectStr[1] = "Layout (&L)";
@@ -289,7 +295,7 @@ namespace ZALRIVO
             LanguageCollectStr[11] = "Window-Height";
             LanguageCollectStr[12] = "Setting User Definition";
             LanguageCollectStr[13] = "Setting the Help file path";
-            LanguageCollectStr[14] = "Reserved";
+            LanguageCollectStr[14] = "Japanese";
             LanguageCollectStr[15] = "Reserved";
 
             LanguageCollectStr[16] = "System (&E)";
@@ -537,6 +543,57 @@ namespace ZALRIVO
             LanguageCollectStr[233] = "The time interval before the activation of LED light for La+ser models.";
             LanguageCollectStr[234] = "Good read LED indicator settings.";
             LanguageCollectStr[235] = "Bi-color LED light source settings for La+ser models.";
+            LanguageCollectStr[236] = "The time a scan stays active before it stops without a read.";
+            LanguageCollectStr[237] = "The time interval before the LED light switches off automatically.";
+            LanguageCollectStr[238] = "Trigger button control.";
+            LanguageCollectStr[239] = "The time the light stays on in Flash Mode.";
+            LanguageCollectStr[240] = "The time interval before scanning stops in Continuous Auto Off Mode.";
+            LanguageCollectStr[241] = "The time interval before the SAME barcode can be read again.";
+            LanguageCollectStr[242] = "Bluetooth profile used to connect to the host.";
+            LanguageCollectStr[243] = "Batch Mode keeps scanned data in memory while the host is out of range and sends it once connected again.";
+            LanguageCollectStr[244] = "Hotkey that shows or hides the on-screen keyboard of an iOS device.";
+            LanguageCollectStr[245] = "The time without use before the scanner switches off (minutes:seconds).";
+            LanguageCollectStr[246] = "PIN code asked for when pairing with the Serial Port Profile (SPP).";
+            LanguageCollectStr[247] = "Name the scanner shows to Bluetooth hosts.";
+            LanguageCollectStr[248] = "Maps the HT, CR and ESC characters in the output data to the Tab, Enter and Escape keys.";
+            LanguageCollectStr[249] = "Status of the memory (batch) storage.";
+            LanguageCollectStr[250] = "Status of the quantity entry for stored data.";
+            LanguageCollectStr[251] = "Date format of the stored data.";
+            LanguageCollectStr[252] = "Time format of the stored data.";
+            LanguageCollectStr[253] = "Character placed between the fields of the stored data.";
+            LanguageCollectStr[254] = "Order of the fields in the stored data.";
+            LanguageCollectStr[255] = "The distance at which Auto-Sensing Mode starts reading.";
+            LanguageCollectStr[256] = "This setting changes how the scanner talks to the host.";
+            LanguageCollectStr[257] = "After the change, the current connection may stop working.";
+            LanguageCollectStr[258] = "Check the communication settings before the next connection.";
+            LanguageCollectStr[259] = "Press <OK> to continue.";
+            LanguageCollectStr[260] = "Function keys are sent as key codes.";
+            LanguageCollectStr[261] = "Only supported by keyboard interfaces.";
+            LanguageCollectStr[262] = "data bits.";
+            LanguageCollectStr[263] = "parity.";
+            LanguageCollectStr[264] = "stop bits.";
+            LanguageCollectStr[265] = "ACK/ NAK handshaking after each transmission.";
+            LanguageCollectStr[266] = "Beep tone mode.";
+            LanguageCollectStr[267] = "Vibration on a good read.";
+            LanguageCollectStr[268] = "The time interval between two scans.";
+            LanguageCollectStr[269] = "Extends EAN-8 to 13 digits by adding leading zeros.";
+            LanguageCollectStr[270] = " Number System digit in an output data.";
+            LanguageCollectStr[271] = "Reserved";
+            LanguageCollectStr[272] = "Reserved";
+            LanguageCollectStr[273] = "Reserved";
+            LanguageCollectStr[274] = "Reserved";
+            LanguageCollectStr[275] = "The time interval between two consecutive scans.";
+            LanguageCollectStr[276] = "Sensitivity of the CCD sensor in Auto-Sensing Mode.";
+            LanguageCollectStr[277] = "Status of the infrared sensor.";
+            LanguageCollectStr[278] = "Number of digits used for the data length sent before the data.";
+            LanguageCollectStr[279] = "Status of the Anti-sunlight function.";
+            LanguageCollectStr[280] = "Good read LED indicator status.";
+            LanguageCollectStr[281] = "Status of the message sent when no barcode is read.";
+            LanguageCollectStr[282] = "Message sent when no barcode is read.";
+            LanguageCollectStr[283] = "The time interval before Bypass Mode ends.";
+            LanguageCollectStr[284] = "Reserved";
+            LanguageCollectStr[285] = "Output format of ISBN barcodes.";
+            LanguageCollectStr[286] = "No Timeout";
 
             string LanguagePath;
 
@@ -1266,7 +1323,7 @@ namespace ZALRIVO
             string ItemWindowText;
             string ProcessName;
             byte Language = Properties.Settings.Default.Language;
-            if (Language == 2)
+            if (Language == 1)
             {
                 FName = Properties.Settings.Default.DefinitionHelp;
                 if (!File.Exists(FName))
@@ -1282,7 +1339,7 @@ namespace ZALRIVO
                     ItemWindowText = ProcessName;
                 }
             }
-            else if (Language == 1)
+            else if (Language == 2)
             {
                 FName = FName + "\\Help\\Traditional.CHM";
                 ProcessName = "Traditional";

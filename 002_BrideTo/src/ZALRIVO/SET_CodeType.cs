@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using mtAPIr;
 using Microsoft.VisualBasic.CompilerServices;
 
-namespace ZALRIVO
+namespace BrideTo
 {
 	public class SET_CodeType : System.Windows.Forms.Form
 	{
@@ -384,6 +384,36 @@ namespace ZALRIVO
 		/// Menu items get their images and settings here, after InitializeComponent has created
 		/// them.
 		/// </summary>
+		// Mode 1 edits three bytes of BarcodeSetTable at CheckTab_Place, mode 2 the "New" line's
+		// ME_XXX at CheckTab_Place + CheckTab_Index, mode 3 the seven EAN-13 prefix bits of MS 21
+		// field 13 (kept in Table while the window is open).
+		private byte[,] Table = MyParameter.BarcodeSetTable;
+		private int Base = MyParameter.CheckTab_Place;
+		public SET_CodeType(byte Mode) : this()
+		{
+			if (Mode == 2)
+			{
+				Table = OBJ_Parameter.ME_XXX;
+				Base = MyParameter.CheckTab_Place + MyParameter.CheckTab_Index;
+			}
+			else if (Mode == 3)
+			{
+				Table = new byte[4, 3];
+				Base = 0;
+				Table[3, 0] = OBJ_Parameter.MS_XXX[3, 21, 13];
+				FormClosed += delegate { OBJ_Parameter.MS_XXX[3, 21, 13] = Table[3, 0]; };
+				Load += delegate
+				{
+					string[] Prefix = { "290", "378", "414", "434", "977", "978", "979" };
+					Text = "EAN-13 Beginning xxx required affixation";
+					for (int i = 0; i < 22; i++)
+					{
+						if (i < 7) ObjBarcode[i].Text = Prefix[i];
+						else ObjBarcode[i].Visible = false;
+					}
+				};
+			}
+		}
 		public SET_CodeType() { InitializeComponent(); MyParameter.Create_tsmiObj(tsmi_SaveExit, (byte)0, "Home.Bmp", 1, false); MyParameter.Create_tsmiObj(tsmi_Enable, (byte)65, "Enable.Bmp", 1, false); MyParameter.Create_tsmiObj(tsmi_Disable, (byte)66, "Disable.Bmp", 1, false); }
 		/// <summary>
 		/// ObjBarcode order is the bit order in the table, not the screen order, so reordering it
@@ -396,7 +426,7 @@ namespace ZALRIVO
 		/// 8*LOOP], so byte 2 uses only bits 0 to 5, which gives 22 boxes. Example: 0x05 in the
 		/// first byte checks ckb_UPCA (bit 0) and ckb_UPCE (bit 2).
 		/// </summary>
-		private void CodeTypeShow() { int LOOP; string REData; int ABDI; for (LOOP = 0; LOOP <= 2; LOOP++) { REData = System.Convert.ToString(MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place + LOOP], 2).PadLeft(8, Microsoft.VisualBasic.CompilerServices.Conversions.ToChar("0")); for (ABDI = 0; ABDI < 8; ABDI++) { if (LOOP == 2 && ABDI > 5) { break; } if (REData.Substring(7 - ABDI, 1) == "1") { ObjBarcode[ABDI + 8 * LOOP].Checked = true; } else { ObjBarcode[ABDI + 8 * LOOP].Checked = false; } } } }
+		private void CodeTypeShow() { int LOOP; string REData; int ABDI; for (LOOP = 0; LOOP <= 2; LOOP++) { REData = System.Convert.ToString(Table[3, Base + LOOP], 2).PadLeft(8, Microsoft.VisualBasic.CompilerServices.Conversions.ToChar("0")); for (ABDI = 0; ABDI < 8; ABDI++) { if (LOOP == 2 && ABDI > 5) { break; } if (REData.Substring(7 - ABDI, 1) == "1") { ObjBarcode[ABDI + 8 * LOOP].Checked = true; } else { ObjBarcode[ABDI + 8 * LOOP].Checked = false; } } } }
 		/// <summary>
 		/// Mode 0 writes the checkboxes back to the table and closes the form, mode 1 sets every
 		/// bit and mode 2 clears every bit, then the boxes are refreshed. Checkbox state is
@@ -404,7 +434,7 @@ namespace ZALRIVO
 		/// 21. The third byte gets only six bits, so its top two bits are always written as 0 on
 		/// save.
 		/// </summary>
-		private void Command1State(byte Mode) { int LOOP; string SData; int ABD; if (Mode != 0) { for (LOOP = 0; LOOP <= 2; LOOP++) { if (Mode == 1) { MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place + LOOP] = 255; } else { MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place + LOOP] = 0; } } CodeTypeShow(); } else { SData = ""; for (ABD = 0; ABD < 22; ABD++) { if (ObjBarcode[ABD].Checked) { SData = "1" + SData; } else { SData = "0" + SData; } if (ABD == 7) { MyParameter.BarcodeSetTable[3, (int)MyParameter.CheckTab_Place] = System.Convert.ToByte(SData, 2); SData = ""; } else { if (ABD == 15) { MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place + 1] = System.Convert.ToByte(SData, 2); SData = ""; } else { if (ABD == 21) { MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place + 2] = System.Convert.ToByte(SData, 2); } } } } Close(); } }
+		private void Command1State(byte Mode) { int LOOP; string SData; int ABD; if (Mode != 0) { for (LOOP = 0; LOOP <= 2; LOOP++) { if (Mode == 1) { Table[3, Base + LOOP] = 255; } else { Table[3, Base + LOOP] = 0; } } CodeTypeShow(); } else { SData = ""; for (ABD = 0; ABD < 22; ABD++) { if (ObjBarcode[ABD].Checked) { SData = "1" + SData; } else { SData = "0" + SData; } if (ABD == 7) { Table[3, Base] = System.Convert.ToByte(SData, 2); SData = ""; } else { if (ABD == 15) { Table[3, Base + 1] = System.Convert.ToByte(SData, 2); SData = ""; } else { if (ABD == 21) { Table[3, Base + 2] = System.Convert.ToByte(SData, 2); } } } } Close(); } }
         private void tsmi_SaveExit_Click(object sender, EventArgs e)
         {
             Command1State(0);

@@ -1,4 +1,4 @@
-namespace ZALRIVO
+namespace BrideTo
 {
 	partial class SET_Memory
 	{

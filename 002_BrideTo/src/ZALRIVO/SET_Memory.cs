@@ -3,14 +3,25 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace ZALRIVO
+namespace BrideTo
 {
 	public partial class SET_Memory : Form
 	{
 		private byte sChanged = 0;		// 0:Changed 1:No change
+		// Mode 1 edits cells 191 to 201 of BarcodeSetTable, mode 2 the "New" line's MG 39 to 49.
+		private byte[,] Table = MyParameter.BarcodeSetTable;
+		private int Base = 191;
 		public SET_Memory()
 		{
 			InitializeComponent();
+		}
+		public SET_Memory(byte Mode) : this()
+		{
+			if (Mode == 2)
+			{
+				Table = OBJ_Parameter.MG_XXX;
+				Base = 39;
+			}
 		}
 		private void SET_Memory_Load(object sender, EventArgs e)
 		{
@@ -22,20 +33,20 @@ namespace ZALRIVO
 			btn_OK_Save.Image = new Bitmap(File_Name, true);
 			// Stored date and time codes are 1-based in list order, so subtracting 1 gives the
 			// index; a stored 0 gives -1, no selection.
-			cb_Date.SelectedIndex = MyParameter.BarcodeSetTable[3, 191] - 1;
-			cb_Time.SelectedIndex = MyParameter.BarcodeSetTable[3, 192] - 1;
-			NUD_Separator.Value = MyParameter.BarcodeSetTable[3, 193];
-			Byte[] Temp = { MyParameter.BarcodeSetTable[3, 193] };
+			cb_Date.SelectedIndex = Table[3, Base + 0] - 1;
+			cb_Time.SelectedIndex = Table[3, Base + 1] - 1;
+			NUD_Separator.Value = Table[3, Base + 2];
+			Byte[] Temp = { Table[3, Base + 2] };
 			// Trimming '\0' shows code 0 as an empty box.
 			txt_Separator.Text = Encoding.Default.GetString(Temp).Trim('\0');
 			// Sequence codes equal list indices, with 0 as "NULL".
-			cb_Sequence1.SelectedIndex = MyParameter.BarcodeSetTable[3, 195];
-			cb_Sequence2.SelectedIndex = MyParameter.BarcodeSetTable[3, 196];
-			cb_Sequence3.SelectedIndex = MyParameter.BarcodeSetTable[3, 197];
-			cb_Sequence4.SelectedIndex = MyParameter.BarcodeSetTable[3, 198];
-			cb_Sequence5.SelectedIndex = MyParameter.BarcodeSetTable[3, 199];
-			cb_Sequence6.SelectedIndex = MyParameter.BarcodeSetTable[3, 200];
-			cb_Sequence7.SelectedIndex = MyParameter.BarcodeSetTable[3, 201];
+			cb_Sequence1.SelectedIndex = Table[3, Base + 4];
+			cb_Sequence2.SelectedIndex = Table[3, Base + 5];
+			cb_Sequence3.SelectedIndex = Table[3, Base + 6];
+			cb_Sequence4.SelectedIndex = Table[3, Base + 7];
+			cb_Sequence5.SelectedIndex = Table[3, Base + 8];
+			cb_Sequence6.SelectedIndex = Table[3, Base + 9];
+			cb_Sequence7.SelectedIndex = Table[3, Base + 10];
 		}
 
 		private void ComboBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -71,27 +82,27 @@ namespace ZALRIVO
 
 		private void btn_OK_Save_Click(object sender, EventArgs e)
 		{
-			MyParameter.BarcodeSetTable[3, 191] = Check_YMD(cb_Date.Text);
-			MyParameter.BarcodeSetTable[3, 192] = Check_HMS(cb_Time.Text);
-			MyParameter.BarcodeSetTable[3, 193] = (Byte)NUD_Separator.Value;
-			MyParameter.BarcodeSetTable[3, 195] = Check_Sequence(cb_Sequence1.Text);
-			MyParameter.BarcodeSetTable[3, 196] = Check_Sequence(cb_Sequence2.Text);
-			MyParameter.BarcodeSetTable[3, 197] = Check_Sequence(cb_Sequence3.Text);
-			MyParameter.BarcodeSetTable[3, 198] = Check_Sequence(cb_Sequence4.Text);
-			MyParameter.BarcodeSetTable[3, 199] = Check_Sequence(cb_Sequence5.Text);
-			MyParameter.BarcodeSetTable[3, 200] = Check_Sequence(cb_Sequence6.Text);
-			MyParameter.BarcodeSetTable[3, 201] = Check_Sequence(cb_Sequence7.Text);
+			Table[3, Base + 0] = Check_YMD(cb_Date.Text);
+			Table[3, Base + 1] = Check_HMS(cb_Time.Text);
+			Table[3, Base + 2] = (Byte)NUD_Separator.Value;
+			Table[3, Base + 4] = Check_Sequence(cb_Sequence1.Text);
+			Table[3, Base + 5] = Check_Sequence(cb_Sequence2.Text);
+			Table[3, Base + 6] = Check_Sequence(cb_Sequence3.Text);
+			Table[3, Base + 7] = Check_Sequence(cb_Sequence4.Text);
+			Table[3, Base + 8] = Check_Sequence(cb_Sequence5.Text);
+			Table[3, Base + 9] = Check_Sequence(cb_Sequence6.Text);
+			Table[3, Base + 10] = Check_Sequence(cb_Sequence7.Text);
 			Byte Max_Field = 0;
 
 			// Counts leading non-NULL fields only, so the first NULL ends the count: codes
 			// 1,2,3,4,0,5,0 give 4.
 			while (Max_Field < 7)
 			{
-				if (MyParameter.BarcodeSetTable[3, 195 + Max_Field] == 0)
+				if (Table[3, Base + 4 + Max_Field] == 0)
 					break;
 				Max_Field++;
 			}
-			MyParameter.BarcodeSetTable[3, 194] = Max_Field;
+			Table[3, Base + 3] = Max_Field;
 			Close();
 		}
 		//---------------------------------------------

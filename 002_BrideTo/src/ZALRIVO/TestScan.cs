@@ -1,4 +1,4 @@
-namespace ZALRIVO
+namespace BrideTo
 {
     using System;
     using System.ComponentModel;
