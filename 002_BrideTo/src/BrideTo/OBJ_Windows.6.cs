@@ -286,8 +286,10 @@ namespace BrideTo
             }
             else
             {// «öBack space ´£«e¨ú§õTAB¿é¤Jª«¥ó, µL®Ä
+                // Closed once the text change is over: Mono's ComboBox still uses its text box
+                // after raising TextChanged, so disposing it here throws.
                 if (WriteObjComboBox())
-                    ColseObjComboBox();
+                    ObjListView.BeginInvoke(new MethodInvoker(ColseObjComboBox));
             }
         }
 

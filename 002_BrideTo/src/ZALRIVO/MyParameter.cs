@@ -1232,6 +1232,8 @@ namespace BrideTo
 
             for (int i = 0; i < Length; i++)
             {
+                // A process that has ended since the list was taken has no title or name any more.
+                try {
                 if (ProgramTitle.Length > 0)
                 {
 
@@ -1250,6 +1252,7 @@ namespace BrideTo
                         break;
                     }
                 }
+                } catch (InvalidOperationException) { }
             }
         }
         #endregion

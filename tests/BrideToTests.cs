@@ -1,0 +1,419 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrideTo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// BrideTo's main window (Main_ZALRIVO) on the "New" line, without a scanner, made in this
+    /// process from the run folder. Windows it opens modally (the connect dialog, message boxes,
+    /// file dialogs, Workplace) are answered by a timer: by the handlers a test queues, in order,
+    /// else closed.
+    /// </summary>
+    public class BrideToTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static readonly string Definition = Path.Combine(Paths.Run, "Language", "Definition.txt");
+
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+        /// <summary>Runs handler as the click of the menu item or button in field sender.</summary>
+        static void Click(object form, string handler, string sender) => Call(form, handler, F<object>(form, sender), EventArgs.Empty);
+
+        static ApplicationSettingsBase Settings =>
+            (ApplicationSettingsBase)typeof(Main_ZALRIVO).Assembly.GetType("BrideTo.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        static bool Pump(Func<bool> until, int ms = 5000)
+        {
+            for (var t = Stopwatch.StartNew(); !until() && t.ElapsedMilliseconds < ms; Thread.Sleep(10))
+                Application.DoEvents();
+            return until();
+        }
+
+        readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+        readonly List<string> seen = new List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+        readonly List<Main_ZALRIVO> mains = new List<Main_ZALRIVO>();
+
+        public BrideToTests()
+        {
+            Environment.CurrentDirectory = Paths.Run;
+            Settings.Reset();
+            File.Delete(Definition);
+            MyParameter.TreeItemName = "";
+            MyParameter.M_EzU_Vers = "";
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                {
+                    seen.Add(f.GetType().Name);
+                    int i = answers.FindIndex(a => a(f));
+                    if (i >= 0) answers.RemoveAt(i);
+                    else f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            foreach (var m in mains.Where(m => !m.IsDisposed))
+            {
+                MyParameter.blProgramRun = true;   // closes as the second instance does: no questions
+                m.Close();
+            }
+            MyParameter.blProgramRun = false;
+            timer.Dispose();
+            File.Delete(Definition);
+        }
+
+        /// <summary>The next window of type T (by name) is handled by act.</summary>
+        void On(string type, Action<Form> act) => answers.Add(f =>
+        {
+            if (f.GetType().Name != type) return false;
+            act(f);
+            return true;
+        });
+
+        /// <summary>The next message box is answered with the button whose text is answer.</summary>
+        void Answer(string answer) => On("MessageBoxForm", f =>
+            f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick());
+
+        /// <summary>Starts BrideTo as Program.Main does; the connect dialog is cancelled.</summary>
+        Main_ZALRIVO Start()
+        {
+            var m = new Main_ZALRIVO();
+            // Another program run from this test runner (xunit.console) counts as a second BrideTo.
+            for (int i = 0; MyParameter.blProgramRun && i < 30; i++)
+            {
+                m.Dispose();
+                Pump(() => false, 2000);
+                m = new Main_ZALRIVO();
+            }
+            mains.Add(m);
+            m.Show();
+            Pump(() => m.Visible, 3000);
+            return m;
+        }
+
+        static TreeView Tree(Main_ZALRIVO m) => F<TreeView>(m, "treeView1");
+        static ListView List(Main_ZALRIVO m) => F<ListView>(m, "listView1");
+        static string Prompt(Main_ZALRIVO m) => F<TextBox>(m, "txt_Prompt").Text;
+
+        static void Select(Main_ZALRIVO m, string path)
+        {
+            TreeNodeCollection nodes = Tree(m).Nodes;
+            TreeNode n = null;
+            foreach (string name in path.Split('/'))
+            {
+                n = nodes.Cast<TreeNode>().Single(x => x.Text == name);
+                nodes = n.Nodes;
+            }
+            Tree(m).SelectedNode = n;
+            Application.DoEvents();
+        }
+
+        static void Key(Control c, char key) => c.GetType().GetMethod("OnKeyPress", Any).Invoke(c, new object[] { new KeyPressEventArgs(key) });
+
+        static ListViewItem Row(Main_ZALRIVO m, string name) => List(m).Items.Cast<ListViewItem>().Single(i => i.Text == name);
+
+        /// <summary>Double-clicks the row, as the user opens its editor.</summary>
+        static void Edit(Main_ZALRIVO m, string name)
+        {
+            var row = Row(m, name);
+            row.Focused = true;
+            row.Selected = true;
+            Call(m, "listView1_DoubleClick", List(m), EventArgs.Empty);
+        }
+
+        // ---- the jobs
+
+        [Fact]
+        public void StartOpensTheNewLineWithItsTreeAfterTheConnectDialog()
+        {
+            var m = Start();
+            Assert.Contains("Communication", seen);
+            Assert.Equal("BrideTo (Disconnected)", m.Text);
+            Assert.Equal("New", F<ToolStripComboBox>(m, "tscb_MachineType").Text);
+            Assert.Equal(new[] { "Usualness", "Symbologies" }, Tree(m).Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(5, F<ImageList>(m, "imageList1").Images.Count);
+            Assert.Equal(MyParameter.LanguageCollectStr[96] + MyParameter.LanguageCollectStr[97], Prompt(m));
+            Select(m, "Usualness/Interfaces Format");
+            Assert.Equal("USB HID Keyboard", Row(m, "Interface").SubItems[1].Text);
+        }
+
+        [Fact]
+        public void TreePagesShowTheirSettingsTheViewMenuJumpsAndThePromptHelps()
+        {
+            var m = Start();
+            Select(m, "Usualness/Reading Opteration");
+            Assert.Equal(new[] { "Reading Mode" }, List(m).Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(MyParameter.LanguageCollectStr[101] + "\r\n" + MyParameter.LanguageCollectStr[113], Prompt(m));
+            Row(m, "Reading Mode").Selected = true;
+            Application.DoEvents();
+            Assert.StartsWith(MyParameter.LanguageCollectStr[117], Prompt(m));
+
+            Click(m, "tsmi_CommonBase_Click", "tsmi_Symbologies");
+            Assert.Equal("1D Barcode", Tree(m).SelectedNode.Text);
+            Click(m, "tsmi_CommonBase_Click", "tsmi_CommonBase");
+            Assert.Equal("Interfaces Format", Tree(m).SelectedNode.Text);
+            Assert.False(F<ToolStripMenuItem>(m, "tsmi_DataEdit").Enabled);
+        }
+
+        [Fact]
+        public void ListEditorsWriteTheNewValueAndMarkItChanged()
+        {
+            var m = Start();
+            // Items the scanner reports (row 4), as a read would leave them.
+            OBJ_Parameter.MR_XXX[4, 3] = 1;
+            OBJ_Parameter.MR_XXX[3, 3] = 49;
+            OBJ_Parameter.MT_XXX[4, 6] = 1;
+            OBJ_Parameter.MS_XXX[4, 1, 0] = OBJ_Parameter.MS_XXX[4, 1, 1] = 1;
+            OBJ_Parameter.MS_XXX[3, 1, 0] = 49;
+            OBJ_Parameter.MS_XXX[3, 1, 2] = 2;
+
+            Select(m, "Usualness/Reading Opteration");
+            Edit(m, "Reading Mode");
+            MyParameter.ObjComboBox.SelectedItem = "Toggle Mode";   // picked from the list
+            Application.DoEvents();
+            Assert.Equal(3, OBJ_Parameter.MR_XXX[3, 0]);
+            Assert.Equal("Toggle Mode", Row(m, "Reading Mode").SubItems[1].Text);
+            Assert.Equal(3, Row(m, "Reading Mode").ImageIndex);
+
+            Edit(m, "No-Read Message");
+            MyParameter.ObjTextBox.Text = "NR";
+            Key(MyParameter.ObjTextBox, '\r');
+            Assert.Equal(new byte[] { 2, (byte)'N', (byte)'R' }, new[] { OBJ_Parameter.MR_XXX[3, 4], OBJ_Parameter.MR_XXX[3, 5], OBJ_Parameter.MR_XXX[3, 6] });
+            Assert.Equal(3, Row(m, "No-Read Message").ImageIndex);
+
+            Select(m, "Usualness/Others");
+            Edit(m, "Power-off Timeout (mm:ss)");
+            MyParameter.Obj_NUD_Minute.Value = 2;
+            MyParameter.Obj_NUD_Sec.Value = 30;
+            MyParameter.Obj_ButtonSave.PerformClick();
+            Assert.Equal("02:30", Row(m, "Power-off Timeout (mm:ss)").SubItems[1].Text);
+            Assert.Equal(3, Row(m, "Power-off Timeout (mm:ss)").ImageIndex);
+
+            Select(m, "Symbologies/1D Barcode/Code 39 & Code 32");
+            Edit(m, "Code 39 Length Min");
+            MyParameter.ObjNUD_Int.Value = 4;
+            Key(MyParameter.ObjNUD_Int, '\r');
+            Assert.Equal("4", Row(m, "Code 39 Length Min").SubItems[1].Text);
+        }
+
+        [Fact]
+        public void WorkplaceKeepsSizeAndUserTextsForTheNextStart()
+        {
+            var m = Start();
+            On("Workplace", w =>
+            {
+                var list = F<ListView>(w, "listView1");
+                Call(w, "Run_Workplace_ItemEnter", list.Items[3]);              // Window-Width
+                F<TextBox>(w, "ObjTextBox").Text = "700";
+                Key(F<TextBox>(w, "ObjTextBox"), '\r');
+                Click(w, "tsmi_Workplace_Click", "tsmi_Title");
+                Call(w, "Run_Other_ItemEnter", F<ListView>(w, "listView1").Items[0]);   // text 16
+                F<TextBox>(w, "ObjTextBox").Text = "Sys (&E)";
+                Key(F<TextBox>(w, "ObjTextBox"), '\r');
+                Click(w, "tsmi_Workplace_Click", "tsmi_Home");
+            });
+            Click(m, "tsmi_Workplace_Click", "tsmi_Workplace");
+            Assert.Contains("Workplace", seen);
+            Assert.Equal(700, m.Width);
+            Assert.Equal("Sys (&E)", File.ReadAllLines(Definition)[16]);
+
+            Answer("Yes");
+            Click(m, "tsmi_Exit_Click", "tsmi_Exit");
+            Assert.True(m.IsDisposed);
+            Settings.Reload();
+            Assert.Equal(700, Settings["MainWidth"]);
+            Assert.Equal(700, Start().Width);
+        }
+
+        [Fact]
+        public void LanguageMenuReloadsTheTextsAndAMissingFileFallsBackToEnglish()
+        {
+            var m = Start();
+            string[] texts = File.ReadAllLines(Path.Combine(Paths.Run, "Language", "English.txt"));
+            texts[16] = "Sys (&E)";
+            File.WriteAllLines(Definition, texts);
+            Click(m, "tsmi_SetLanguage_Click", "tsmi_Definition");
+            Assert.Equal("Sys (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
+            Assert.True(F<ToolStripMenuItem>(m, "tsmi_Definition").Checked);
+
+            Click(m, "tsmi_SetLanguage_Click", "tsmi_Japanese");         // no Japanese.txt
+            Assert.Equal("Sys (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
+            var next = Start();
+            Assert.Equal((byte)0, Settings["Language"]);
+            Assert.True(F<ToolStripMenuItem>(next, "tsmi_English").Checked);
+            Assert.Equal("System (&E)", F<ToolStripMenuItem>(next, "tsmi_System").Text);
+        }
+
+        [Fact]
+        public void PanelsHideAndShowAndExitAsksThenSavesTheWindow()
+        {
+            var m = Start();
+            foreach (var (item, panel) in new[] { ("tsmi_Toolbar", "toolStrip1"), ("tsmi_StatusBar", "statusStrip1"), ("tsmi_PromptPanel", "txt_Prompt") })
+            {
+                Click(m, "tsmi_Toolbar_Click", item);
+                Assert.False(F<Control>(m, panel).Visible);
+                Assert.False(F<ToolStripMenuItem>(m, item).Checked);
+            }
+            Click(m, "tsmi_Toolbar_Click", "tsmi_Toolbar");
+            Assert.True(F<Control>(m, "toolStrip1").Visible);
+
+            m.Size = new System.Drawing.Size(700, 500);
+            Answer("No");
+            Click(m, "tsmi_Exit_Click", "tsmi_Exit");
+            Assert.False(m.IsDisposed);
+            Answer("Yes");
+            Click(m, "tsmi_Exit_Click", "tsmi_Exit");
+            Assert.True(m.IsDisposed);
+            Assert.Equal(new[] { "Communication", "MessageBoxForm", "MessageBoxForm", "DialogForm" }, seen);   // the last: the offer to save the settings file
+            Settings.Reload();
+            Assert.Equal(new object[] { 700, 500, true, false, false }, new[] { "MainWidth", "MainHeight", "Sys_Toolbar", "Sys_StatusBar", "Sys_Prompt" }.Select(n => Settings[n]));
+        }
+
+        // ---- rules the jobs rest on
+
+        /// <summary>
+        /// The "New" line's trees (plain and RFID) name every page as OBJ_T_L_View knows it: with
+        /// a scanner that has every item, each leaf shows its page.
+        /// </summary>
+        [Fact]
+        public void EveryPageOfTheNewLinesTreesIsKnownToTheList()
+        {
+            var m = Start();
+            foreach (var t in new Array[] { OBJ_Parameter.MG_XXX, OBJ_Parameter.MR_XXX, OBJ_Parameter.MT_XXX, OBJ_Parameter.MQ_XXX, OBJ_Parameter.ME_XXX, OBJ_Parameter.MH_XXX, OBJ_Parameter.MS_XXX })
+                for (int i = t.Length / 5 * 4; i < t.Length; i++) Buffer.SetByte(t, i, 1);
+            OBJ_Parameter.RunMTE = true;
+            var unknown = new List<string>();
+            foreach (bool rfid in new[] { false, true })
+            {
+                OBJ_Parameter.IsRunRFID_Set = rfid;
+                Call(m, "Reforming_TreeView");
+                var leaves = new List<TreeNode>();
+                Action<TreeNodeCollection> walk = null;
+                walk = ns => { foreach (TreeNode n in ns) { if (n.Nodes.Count == 0) leaves.Add(n); walk(n.Nodes); } };
+                walk(Tree(m).Nodes);
+                foreach (var n in leaves)
+                {
+                    Tree(m).SelectedNode = n;
+                    if (MyParameter.TreeItemNumber == 0) unknown.Add(n.FullPath);
+                }
+            }
+            OBJ_Parameter.IsRunRFID_Set = false;
+            OBJ_Parameter.Clear_RunTMx();
+            Assert.Equal(new string[0], unknown);
+        }
+
+        /// <summary>
+        /// A language file short of the 287 texts the program reads is refused, and without any
+        /// file the built-in English is used and written out, the same as the one shipped.
+        /// </summary>
+        [Fact]
+        public void ShortOrMissingLanguageFilesFallBackToTheBuiltInEnglish()
+        {
+            string english = Path.Combine(Paths.Run, "Language", "English.txt");
+            string[] shipped = File.ReadAllLines(english);
+            File.WriteAllLines(Definition, shipped.Take(236));
+            Settings["Language"] = (byte)1;
+            Assert.False(MyParameter.LoadLanguage());
+            File.Delete(english);
+            try
+            {
+                var m = Start();
+                Assert.Equal((byte)0, Settings["Language"]);
+                Assert.Equal(shipped, File.ReadAllLines(english));
+                Select(m, "Usualness/Interfaces Format");
+                Assert.Equal(287, MyParameter.LanguageCollectStr.Length);
+            }
+            finally { File.WriteAllLines(english, shipped); }
+        }
+
+        /// <summary>Each machine type in the type box selects a line, and each line names its type again.</summary>
+        [Fact]
+        public void MachineTypesAndLineTypesMapBothWays()
+        {
+            var m = Start();
+            foreach (string type in F<ToolStripComboBox>(m, "tscb_MachineType").Items)
+            {
+                Settings["Run_LineType"] = (byte)99;
+                MyParameter.RunMachineLineS(type);
+                byte line = (byte)Settings["Run_LineType"];
+                Assert.NotEqual((byte)99, line);
+                Settings["Run_LineMode"] = "";
+                MyParameter.RunMachineLineS(line);
+                Assert.Equal(type, Settings["Run_LineMode"]);
+                Assert.Equal(line < 5, MyParameter.Check_RunLineType("1111100000"));
+            }
+        }
+
+        [Fact]
+        public void RangeTextsGiveTheirEndsAsNumbers()
+        {
+            Assert.Equal(new ushort[] { 1, 255, 0x20, 0x7E, 0, 0 }, new[] {
+                OBJ_Parameter.ReturnRange("1~255", 0), OBJ_Parameter.ReturnRange("1~255", 1),
+                OBJ_Parameter.ReturnRange("#20~#7E", 0), OBJ_Parameter.ReturnRange("#20~#7E", 1),
+                OBJ_Parameter.ReturnRange("5~", 1), OBJ_Parameter.ReturnRange(null, 0) });
+        }
+
+        /// <summary>Replace characters are shown by name and read back from the name, for every byte.</summary>
+        [Fact]
+        public void CharacterNamesReadBackToTheirBytes()
+        {
+            for (int b = 1; b < 256; b++)
+            {
+                Assert.Equal(b, MyParameter.DT_ASCII_SwapByte(MyParameter.DT_CharSwapASCII((byte)b)));
+                Assert.Equal(b, MyParameter.Swap_Byte(MyParameter.gSwapASCII((byte)b)));
+            }
+            Assert.Equal("", MyParameter.DT_CharSwapASCII(0));
+            Assert.Equal(0, MyParameter.DT_ASCII_SwapByte(""));
+        }
+
+        /// <summary>
+        /// The older lines' Memory and Code Type dialogs edit the "New" line's tables in their
+        /// modes 2 and 3, not BarcodeSetTable.
+        /// </summary>
+        [Fact]
+        public void MemoryAndCodeTypeDialogsEditTheNewLinesTables()
+        {
+            Environment.CurrentDirectory = Paths.Run;
+            MyParameter.ProgramPlace = Paths.Run;
+            MyParameter.LoadEnglish();
+            byte[] before = new byte[11];
+            for (int i = 0; i < 11; i++) before[i] = MyParameter.BarcodeSetTable[3, 191 + i];
+            On("SET_Memory", f =>
+            {
+                F<ComboBox>(f, "cb_Date").SelectedItem = "YYYY/MM/DD";
+                F<ComboBox>(f, "cb_Time").SelectedItem = "HH:MM";
+                F<ComboBox>(f, "cb_Sequence1").SelectedIndex = 2;
+                F<Button>(f, "btn_OK_Save").PerformClick();
+            });
+            new SET_Memory(2).ShowDialog();
+            Assert.Equal(new byte[] { MyParameter.MF_YMD_Slash, MyParameter.MF_Time_HHMM, 2, 1 },
+                new[] { OBJ_Parameter.MG_XXX[3, 39], OBJ_Parameter.MG_XXX[3, 40], OBJ_Parameter.MG_XXX[3, 43], OBJ_Parameter.MG_XXX[3, 42] });
+            for (int i = 0; i < 11; i++) Assert.Equal(before[i], MyParameter.BarcodeSetTable[3, 191 + i]);
+
+            OBJ_Parameter.MS_XXX[3, 21, 13] = 0x01;   // 290
+            On("SET_CodeType", f =>
+            {
+                var boxes = F<CheckBox[]>(f, "ObjBarcode");
+                Assert.Equal("978", boxes[5].Text);
+                Assert.False(boxes[7].Visible);
+                boxes[5].Checked = true;
+                Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit");
+            });
+            new SET_CodeType(3).ShowDialog();
+            Assert.Equal("290,978,", new OBJ_T_L_View().Show_EAN13_B_AddCode());
+        }
+    }
+}
