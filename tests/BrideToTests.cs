@@ -339,22 +339,26 @@ namespace Tests
             finally { File.WriteAllLines(english, shipped); }
         }
 
-        /// <summary>Each machine type in the type box selects a line, and each line names its type again.</summary>
+        /// <summary>
+        /// Each line type has its own machine type name, so reading a scanner (line type, then its
+        /// name into the type box) keeps the line; each name in the type box selects its line.
+        /// </summary>
         [Fact]
         public void MachineTypesAndLineTypesMapBothWays()
         {
             var m = Start();
-            foreach (string type in F<ToolStripComboBox>(m, "tscb_MachineType").Items)
+            var box = F<ToolStripComboBox>(m, "tscb_MachineType").Items.Cast<string>().ToList();
+            foreach (byte line in new byte[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 200 })
             {
-                Settings["Run_LineType"] = (byte)99;
-                MyParameter.RunMachineLineS(type);
-                byte line = (byte)Settings["Run_LineType"];
-                Assert.NotEqual((byte)99, line);
-                Settings["Run_LineMode"] = "";
+                Settings["Run_LineType"] = line;
                 MyParameter.RunMachineLineS(line);
-                Assert.Equal(type, Settings["Run_LineMode"]);
+                Settings["Run_LineType"] = (byte)99;
+                MyParameter.RunMachineLineS((string)Settings["Run_LineMode"]);
+                Assert.Equal(line, Settings["Run_LineType"]);
                 Assert.Equal(line < 5, MyParameter.Check_RunLineType("1111100000"));
+                box.Remove((string)Settings["Run_LineMode"]);
             }
+            Assert.Empty(box);
         }
 
         [Fact]

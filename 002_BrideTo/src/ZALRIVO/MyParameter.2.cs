@@ -165,9 +165,12 @@ namespace BrideTo
         #endregion
 
         #region 機型
-        /// <summary>The machine types of the type box and the line type each selects.</summary>
-        private static readonly string[] LineModeName = { "General", "SBR Laser", "Bi-color", "CCD", "Wireless", "Infrared", "2D Imager", "New" };
-        private static readonly byte[] LineModeType = { 0, 1, 2, 3, 4, 5, 8, 200 };
+        /// <summary>
+        /// Machine type names and the line type each selects. The type box lists all but "Imager"
+        /// and "2D Imager II", which come only from a scanner or a file.
+        /// </summary>
+        private static readonly string[] LineModeName = { "General", "SBR Laser", "Bi-color", "CCD", "Wireless", "Infrared", "Imager", "2D Imager", "2D Imager II", "New" };
+        private static readonly byte[] LineModeType = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 200 };
 
         /// <summary>Machine type name to Run_LineType; an unknown name leaves it unchanged.</summary>
         public static void RunMachineLineS(string LineMode)
@@ -176,11 +179,10 @@ namespace BrideTo
             if (i >= 0) Properties.Settings.Default.Run_LineType = LineModeType[i];
         }
 
-        /// <summary>Run_LineType to its machine type name (Run_LineMode); types 6 to 8 are the 2D imagers.</summary>
+        /// <summary>Run_LineType to its machine type name (Run_LineMode).</summary>
         public static void RunMachineLineS(byte LineType)
         {
             int i = Array.IndexOf(LineModeType, LineType);
-            if (LineType > 5 && LineType < 9) i = 6;
             if (i >= 0) Properties.Settings.Default.Run_LineMode = LineModeName[i];
         }
 
