@@ -2,9 +2,9 @@
    reads the modem lines (DTR, RTS) with ioctl; a pseudo-terminal has no modem lines and answers
    ENOTTY, so Open fails. This shim lets those four requests succeed on such a device (lines read
    as all off); every other call goes to the real ioctl. Built into run/libptyshim.so.
-   It also does what MONO_IOMAP did before Mono 6 (this machine's Mono ignores it): a file path
-   holding '\\' (the programs build their paths as ProgramPlace + "\\Picture\\...") is opened with
-   '/' instead, for Mono's file calls and for libgdiplus (bitmaps, icons). */
+   It also opens a file path written with '\\' (the programs build their paths as
+   ProgramPlace + "\\Picture\\...") with '/' instead: MONO_IOMAP=all does that for Mono's managed
+   file calls, but not for those made from native code (libgdiplus loading bitmaps and icons). */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrideTo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// BrideTo's main window (Main_ZALRIVO) on the "New" line, without a scanner, made in this
+    /// process from the run folder. Windows it opens modally (the connect dialog, message boxes,
+    /// file dialogs, Workplace) are answered by a timer: by the handlers a test queues, in order,
+    /// else closed.
+    /// </summary>
+    public abstract class BrideToSession : IDisposable
+    {
+        protected const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        protected static readonly string Definition = Path.Combine(Paths.Run, "Language", "Definition.txt");
+
+        protected static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        protected static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+        /// <summary>Runs handler as the click of the menu item or button in field sender.</summary>
+        protected static void Click(object form, string handler, string sender) => Call(form, handler, F<object>(form, sender), EventArgs.Empty);
+
+        protected static ApplicationSettingsBase Settings =>
+            (ApplicationSettingsBase)typeof(Main_ZALRIVO).Assembly.GetType("BrideTo.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        protected static bool Pump(Func<bool> until, int ms = 5000)
+        {
+            for (var t = Stopwatch.StartNew(); !until() && t.ElapsedMilliseconds < ms; Thread.Sleep(10))
+                Application.DoEvents();
+            return until();
+        }
+
+        protected readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+        protected readonly List<string> seen = new List<string>();
+        protected readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+        protected readonly List<Main_ZALRIVO> mains = new List<Main_ZALRIVO>();
+
+        protected BrideToSession()
+        {
+            Environment.CurrentDirectory = Paths.Run;
+            Settings.Reset();
+            File.Delete(Definition);
+            MyParameter.TreeItemName = "";
+            MyParameter.M_EzU_Vers = "";
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                {
+                    seen.Add(f.GetType().Name);
+                    int i = answers.FindIndex(a => a(f));
+                    if (i >= 0) answers.RemoveAt(i);
+                    else f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (var m in mains.Where(m => !m.IsDisposed))
+            {
+                MyParameter.blProgramRun = true;   // closes as the second instance does: no questions
+                m.Close();
+            }
+            MyParameter.blProgramRun = false;
+            timer.Dispose();
+            File.Delete(Definition);
+        }
+
+        /// <summary>The next window of type T (by name) is handled by act.</summary>
+        protected void On(string type, Action<Form> act) => answers.Add(f =>
+        {
+            if (f.GetType().Name != type) return false;
+            act(f);
+            return true;
+        });
+
+        /// <summary>The next message box is answered with the button whose text is answer.</summary>
+        protected void Answer(string answer) => On("MessageBoxForm", f =>
+            f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick());
+
+        /// <summary>Starts BrideTo as Program.Main does; the connect dialog is cancelled.</summary>
+        protected Main_ZALRIVO Start()
+        {
+            var m = new Main_ZALRIVO();
+            // Another program run from this test runner (xunit.console) counts as a second BrideTo.
+            for (int i = 0; MyParameter.blProgramRun && i < 30; i++)
+            {
+                m.Dispose();
+                Pump(() => false, 2000);
+                m = new Main_ZALRIVO();
+            }
+            mains.Add(m);
+            m.Show();
+            Pump(() => m.Visible, 3000);
+            return m;
+        }
+
+        protected static TreeView Tree(Main_ZALRIVO m) => F<TreeView>(m, "treeView1");
+        protected static ListView List(Main_ZALRIVO m) => F<ListView>(m, "listView1");
+        protected static string Prompt(Main_ZALRIVO m) => F<TextBox>(m, "txt_Prompt").Text;
+
+        protected static void Select(Main_ZALRIVO m, string path)
+        {
+            TreeNodeCollection nodes = Tree(m).Nodes;
+            TreeNode n = null;
+            foreach (string name in path.Split('/'))
+            {
+                n = nodes.Cast<TreeNode>().Single(x => x.Text == name);
+                nodes = n.Nodes;
+            }
+            Tree(m).SelectedNode = n;
+            Application.DoEvents();
+        }
+
+        protected static void Key(Control c, char key) => c.GetType().GetMethod("OnKeyPress", Any).Invoke(c, new object[] { new KeyPressEventArgs(key) });
+
+        protected static ListViewItem Row(Main_ZALRIVO m, string name) => List(m).Items.Cast<ListViewItem>().Single(i => i.Text == name);
+
+        /// <summary>Double-clicks the row, as the user opens its editor.</summary>
+        protected static void Edit(Main_ZALRIVO m, string name)
+        {
+            var row = Row(m, name);
+            row.Focused = true;
+            row.Selected = true;
+            Call(m, "listView1_DoubleClick", List(m), EventArgs.Empty);
+        }
+    }
+}
