@@ -428,8 +428,8 @@ namespace Uart_Ymode
         }
 
         /// <summary>
-        /// Returns the text after the last backslash. A path with no backslash after position 0
-        /// gives an empty string, so a bare file name is sent as an empty name.
+        /// Returns the text after the last backslash or slash. A path with no separator after
+        /// position 0 gives an empty string, so a bare file name is sent as an empty name.
         /// </summary>
         private string GetFileName(string fPath)
         {
@@ -438,7 +438,7 @@ namespace Uart_Ymode
             {
                 for (int t = fPath.Length - 1; t > 0; t--)
                 {
-                    if (fPath.Substring(t, 1) == "\\")
+                    if (fPath.Substring(t, 1) == "\\" || fPath.Substring(t, 1) == "/")
                     {
                         fName = fPath.Substring(t + 1, fPath.Length - (t + 1)); break;
                     }

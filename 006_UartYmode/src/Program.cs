@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace Uart_Ymode
+{
+    static class Program
+    {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the UI thread.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainF1());
+        }
+    }
+}
