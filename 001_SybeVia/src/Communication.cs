@@ -273,8 +273,9 @@ namespace SybeVia
 
             foreach (string port in ports)            
             {
-                // Only names starting with "COM" are listed. Anything after the run of digits is
-                // cut off, so "COM12x" is listed as "COM12" while "COM3" stays as it is.
+                // Names starting with "COM" are listed with anything after the run of digits cut
+                // off, so "COM12x" is listed as "COM12" while "COM3" stays as it is; other names
+                // (Mono's /dev/tty* names) are listed as they are.
                 if (port.Substring(0, dwChangeBeg) == "COM")
                 {
                     string portChange = port;
@@ -289,6 +290,7 @@ namespace SybeVia
                     }
                     cmb_Comm.Items.Add(portChange);
                 }
+                else cmb_Comm.Items.Add(port);
             }
 
             // Setting the text to a listed item selects it and raises SelectedIndexChanged, which
@@ -334,7 +336,8 @@ namespace SybeVia
         }
 
         /// <summary>
-        /// Allows backspace, digits, '.' and upper-case 'C', 'O' and 'M'. Any other key is dropped.
+        /// Allows backspace, digits, '.' and upper-case 'C', 'O' and 'M', and where ports are /dev
+        /// names (Mono), '/' and any letter. Any other key is dropped.
         /// </summary>
         private void Port_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -348,7 +351,7 @@ namespace SybeVia
                 {
                     return;
                 }
-                else if (e.KeyChar == 'C' || e.KeyChar == 'O' || e.KeyChar == 'M')
+                else if (e.KeyChar == 'C' || e.KeyChar == 'O' || e.KeyChar == 'M' || (System.IO.Path.DirectorySeparatorChar == '/' && (e.KeyChar == '/' || char.IsLetter(e.KeyChar))))
                 {
                     return;
                 }

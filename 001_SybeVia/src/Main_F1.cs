@@ -219,8 +219,10 @@ namespace SybeVia {
             string[] rStrA_Ports = System.IO.Ports.SerialPort.GetPortNames();
 
             foreach (string s in rStrA_Ports) {
-                // Only names beginning with "COM" are checked, and trailing non-digit characters
-                // are cut off, so "COM3x" matches "COM3".
+                // A listed name that matches exactly (Mono lists /dev/tty* names) is found; of the
+                // others only names beginning with "COM" are checked, and trailing non-digit
+                // characters are cut off, so "COM3x" matches "COM3".
+                if (s == rPort) return true;
                 if (s.Substring(0, 3) == "COM") {
                     rStr_CPort = s;
                     for (int i = 3; i < s.Length; i++) {
