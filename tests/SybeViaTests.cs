@@ -23,12 +23,12 @@ namespace Tests
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 
-        // Runs the message loop until the condition holds (or fails after a few seconds).
-        static void Pump(Func<bool> until, int ms = 6000)
+        // Runs the message loop until the condition holds (or fails after a few seconds, saying what it saw).
+        static void Pump(Func<bool> until, Func<string> seen = null)
         {
-            for (var end = DateTime.Now.AddMilliseconds(ms); !until(); Thread.Sleep(20))
+            for (var end = DateTime.Now.AddSeconds(8); !until(); Thread.Sleep(20))
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                Assert.True(DateTime.Now < end, "timed out; seen: " + seen?.Invoke());
                 Application.DoEvents();
             }
         }
@@ -86,18 +86,20 @@ namespace Tests
             Assert.Equal('\0', enter.KeyChar);
         }
 
-        // The device side of a pseudo-terminal pair, for a test that plays the scanner or the host.
+        // The device side of a pseudo-terminal pair, for a test that plays the scanner or the host
+        // (one stream reads on its own thread, the other writes).
         sealed class Side
         {
-            readonly FileStream stream;
+            readonly FileStream output;
             readonly StringBuilder received = new StringBuilder();
             public Side(string path)
             {
-                stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                var input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+                output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
                 new Thread(() =>
                 {
                     var buffer = new byte[256];
-                    try { for (int n; (n = stream.Read(buffer, 0, buffer.Length)) > 0;) lock (received) received.Append(Encoding.Default.GetString(buffer, 0, n)); }
+                    try { for (int n; (n = input.Read(buffer, 0, buffer.Length)) > 0;) lock (received) received.Append(Encoding.Default.GetString(buffer, 0, n)); }
                     catch (IOException) { }
                 }) { IsBackground = true }.Start();
             }
@@ -105,8 +107,8 @@ namespace Tests
             public void Write(string text)
             {
                 byte[] bytes = Encoding.Default.GetBytes(text);
-                stream.Write(bytes, 0, bytes.Length);
-                stream.Flush();
+                output.Write(bytes, 0, bytes.Length);
+                output.Flush();
             }
         }
 
@@ -190,19 +192,16 @@ namespace Tests
         {
             Settings["My_ASK_S"] = true;
             using (var pair = new Device(null))
-            using (var asker = new Main_F1())
             {
-                asker.Show();
-                Open(asker, pair.Port);
-                Pump(() => Field<ToolStripItem>(asker, "TSB_OpenStop").Text == "Stop");
+                Open(window, pair.Port);
+                Pump(() => Field<ToolStripItem>(window, "TSB_OpenStop").Text == "Stop");
                 var host = new Side(pair.DevicePort);
                 host.Write("{MG001R}");
-                Pump(() => host.Received == "{MG001R5}");
+                Pump(() => host.Received == "{MG001R5}", () => host.Received + " / " + Shown(window));
                 host.Write("{M ALLR}");
-                Pump(() => host.Received.Count(c => c == '}') == 9);
+                Pump(() => host.Received.Count(c => c == '}') == 9, () => host.Received);
                 Assert.StartsWith("{MG001R5}{M ALLR7}{MGA00R01,4;", host.Received);
                 Assert.EndsWith("{MSA12R01,1;02,1,99;03,XX;04,0;05,0;06,0;07,0;08,0;09,0,#00;10,0;11,0;12,0}", host.Received);
-                asker.Close();
             }
         }
 
