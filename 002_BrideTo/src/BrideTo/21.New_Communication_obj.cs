@@ -489,6 +489,8 @@ namespace BrideTo
             foreach (string port in ports)
             {
                 string rs = port;
+                // A listed name that matches exactly (Mono lists /dev/tty* names) is found.
+                if (port == rPort) return true;
                 // Substring(0, 3) assumes every port name is at least three characters long.
                 if (port.Substring(0, 3) == "COM")
                 {
@@ -1027,6 +1029,7 @@ namespace BrideTo
                     }
                     Port_Name_AE[Int_Com++] = TpName; ;
                 }
+                else Port_Name_AE[Int_Com++] = rs;   // Mono's /dev/tty* names, as listed
             }
 
             Int32 ABC = 0;

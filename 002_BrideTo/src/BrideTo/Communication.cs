@@ -45,8 +45,9 @@ namespace BrideTo
             for (int i = 0; i < PortName.Length; i++)
             {
                 string PortName1 = PortName[i];
-                // Only names starting with "COM" are listed. Any trailing characters after the
-                // digits are cut, so "COM12x" is listed as "COM12".
+                // Names starting with "COM" are listed with any trailing characters after the
+                // digits cut, so "COM12x" is listed as "COM12"; other names (Mono's /dev/tty*
+                // names) are listed as they are.
                 if (PortName1.Substring(0, 3) == "COM")
                 {
                     string PortName2 = PortName1;
@@ -65,6 +66,7 @@ namespace BrideTo
                     }
                     cmb_Comm.Items.Add(PortName2);
                 }
+                else cmb_Comm.Items.Add(PortName1);
             }
 
 
