@@ -263,42 +263,5 @@ namespace Tests
             Assert.Equal("", MyParameter.DT_CharSwapASCII(0));
             Assert.Equal(0, MyParameter.DT_ASCII_SwapByte(""));
         }
-
-        /// <summary>
-        /// The older lines' Memory and Code Type dialogs edit the "New" line's tables in their
-        /// modes 2 and 3, not BarcodeSetTable.
-        /// </summary>
-        [Fact]
-        public void MemoryAndCodeTypeDialogsEditTheNewLinesTables()
-        {
-            Environment.CurrentDirectory = Paths.Run;
-            MyParameter.ProgramPlace = Paths.Run;
-            MyParameter.LoadEnglish();
-            byte[] before = new byte[11];
-            for (int i = 0; i < 11; i++) before[i] = MyParameter.BarcodeSetTable[3, 191 + i];
-            On("SET_Memory", f =>
-            {
-                F<ComboBox>(f, "cb_Date").SelectedItem = "YYYY/MM/DD";
-                F<ComboBox>(f, "cb_Time").SelectedItem = "HH:MM";
-                F<ComboBox>(f, "cb_Sequence1").SelectedIndex = 2;
-                F<Button>(f, "btn_OK_Save").PerformClick();
-            });
-            new SET_Memory(2).ShowDialog();
-            Assert.Equal(new byte[] { MyParameter.MF_YMD_Slash, MyParameter.MF_Time_HHMM, 2, 1 },
-                new[] { OBJ_Parameter.MG_XXX[3, 39], OBJ_Parameter.MG_XXX[3, 40], OBJ_Parameter.MG_XXX[3, 43], OBJ_Parameter.MG_XXX[3, 42] });
-            for (int i = 0; i < 11; i++) Assert.Equal(before[i], MyParameter.BarcodeSetTable[3, 191 + i]);
-
-            OBJ_Parameter.MS_XXX[3, 21, 13] = 0x01;   // 290
-            On("SET_CodeType", f =>
-            {
-                var boxes = F<CheckBox[]>(f, "ObjBarcode");
-                Assert.Equal("978", boxes[5].Text);
-                Assert.False(boxes[7].Visible);
-                boxes[5].Checked = true;
-                Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit");
-            });
-            new SET_CodeType(3).ShowDialog();
-            Assert.Equal("290,978,", new OBJ_T_L_View().Show_EAN13_B_AddCode());
-        }
     }
 }

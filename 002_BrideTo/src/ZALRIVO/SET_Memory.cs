@@ -8,9 +8,11 @@ namespace BrideTo
 	public partial class SET_Memory : Form
 	{
 		private byte sChanged = 0;		// 0:Changed 1:No change
-		// Mode 1 edits cells 191 to 201 of BarcodeSetTable, mode 2 the "New" line's MG 39 to 49.
+		// Mode 1 edits cells 191 to 201 of BarcodeSetTable, mode 2 the "New" line's MG 39 to 49,
+		// whose sequence codes are the characters '1' to '5' (Offset 48).
 		private byte[,] Table = MyParameter.BarcodeSetTable;
 		private int Base = 191;
+		private byte Offset = 0;
 		public SET_Memory()
 		{
 			InitializeComponent();
@@ -21,6 +23,7 @@ namespace BrideTo
 			{
 				Table = OBJ_Parameter.MG_XXX;
 				Base = 39;
+				Offset = 48;
 			}
 		}
 		private void SET_Memory_Load(object sender, EventArgs e)
@@ -39,14 +42,14 @@ namespace BrideTo
 			Byte[] Temp = { Table[3, Base + 2] };
 			// Trimming '\0' shows code 0 as an empty box.
 			txt_Separator.Text = Encoding.Default.GetString(Temp).Trim('\0');
-			// Sequence codes equal list indices, with 0 as "NULL".
-			cb_Sequence1.SelectedIndex = Table[3, Base + 4];
-			cb_Sequence2.SelectedIndex = Table[3, Base + 5];
-			cb_Sequence3.SelectedIndex = Table[3, Base + 6];
-			cb_Sequence4.SelectedIndex = Table[3, Base + 7];
-			cb_Sequence5.SelectedIndex = Table[3, Base + 8];
-			cb_Sequence6.SelectedIndex = Table[3, Base + 9];
-			cb_Sequence7.SelectedIndex = Table[3, Base + 10];
+			// Sequence codes less Offset are list indices, with 0 as "NULL".
+			cb_Sequence1.SelectedIndex = SequenceIndex(Table[3, Base + 4]);
+			cb_Sequence2.SelectedIndex = SequenceIndex(Table[3, Base + 5]);
+			cb_Sequence3.SelectedIndex = SequenceIndex(Table[3, Base + 6]);
+			cb_Sequence4.SelectedIndex = SequenceIndex(Table[3, Base + 7]);
+			cb_Sequence5.SelectedIndex = SequenceIndex(Table[3, Base + 8]);
+			cb_Sequence6.SelectedIndex = SequenceIndex(Table[3, Base + 9]);
+			cb_Sequence7.SelectedIndex = SequenceIndex(Table[3, Base + 10]);
 		}
 
 		private void ComboBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -85,13 +88,13 @@ namespace BrideTo
 			Table[3, Base + 0] = Check_YMD(cb_Date.Text);
 			Table[3, Base + 1] = Check_HMS(cb_Time.Text);
 			Table[3, Base + 2] = (Byte)NUD_Separator.Value;
-			Table[3, Base + 4] = Check_Sequence(cb_Sequence1.Text);
-			Table[3, Base + 5] = Check_Sequence(cb_Sequence2.Text);
-			Table[3, Base + 6] = Check_Sequence(cb_Sequence3.Text);
-			Table[3, Base + 7] = Check_Sequence(cb_Sequence4.Text);
-			Table[3, Base + 8] = Check_Sequence(cb_Sequence5.Text);
-			Table[3, Base + 9] = Check_Sequence(cb_Sequence6.Text);
-			Table[3, Base + 10] = Check_Sequence(cb_Sequence7.Text);
+			Table[3, Base + 4] = SequenceCode(cb_Sequence1.Text);
+			Table[3, Base + 5] = SequenceCode(cb_Sequence2.Text);
+			Table[3, Base + 6] = SequenceCode(cb_Sequence3.Text);
+			Table[3, Base + 7] = SequenceCode(cb_Sequence4.Text);
+			Table[3, Base + 8] = SequenceCode(cb_Sequence5.Text);
+			Table[3, Base + 9] = SequenceCode(cb_Sequence6.Text);
+			Table[3, Base + 10] = SequenceCode(cb_Sequence7.Text);
 			Byte Max_Field = 0;
 
 			// Counts leading non-NULL fields only, so the first NULL ends the count: codes
@@ -155,6 +158,15 @@ namespace BrideTo
 				return 2;
 			else
 				return 0;
+		}
+		private int SequenceIndex(byte Code)
+		{
+			return Code == 0 ? 0 : Code - Offset;
+		}
+		private byte SequenceCode(String Texts)
+		{
+			byte Code = Check_Sequence(Texts);
+			return Code == 0 ? Code : (byte)(Code + Offset);
 		}
 		//---------------------------------------------
 		//	判斷 Sequence = Byte
