@@ -48,6 +48,9 @@ namespace Tests
             Environment.CurrentDirectory = Paths.Run;
             Settings.Reset();
             File.Delete(Definition);
+            // The tables as a new process has them: an earlier test may have read a scanner.
+            foreach (Array t in typeof(OBJ_Parameter).GetFields().Where(f => f.FieldType.IsArray).Select(f => f.GetValue(null)))
+                Array.Clear(t, 0, t.Length);
             MyParameter.TreeItemName = "";
             MyParameter.M_EzU_Vers = "";
             timer.Tick += delegate

@@ -20,18 +20,17 @@ namespace Tests
 
         public BrideToSettingDialogsTests()
         {
-            foreach (Array t in new Array[] { OBJ_Parameter.MG_XXX, OBJ_Parameter.MR_XXX, OBJ_Parameter.MT_XXX, OBJ_Parameter.MS_XXX,
-                                              UhfTable, MyParameter.BarcodeSetTable })
-                Array.Clear(t, 0, t.Length);
+            Array.Clear(UhfTable, 0, UhfTable.Length);
+            Array.Clear(MyParameter.BarcodeSetTable, 0, MyParameter.BarcodeSetTable.Length);
             MyParameter.ProgramPlace = Paths.Run;
         }
 
         public override void Dispose()
         {
             base.Dispose();
+            MyParameter.CheckTableState = 0;
             MyParameter.O_IsEuropeType = 0;
             MyParameter.Is_Run_UHF = false;
-            OBJ_Parameter.Range_MR_XXX[76] = null;
         }
 
         /// <summary>BrideTo started; the list compares the working row with the scanner's read (row 1).</summary>
