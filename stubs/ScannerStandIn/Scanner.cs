@@ -4,8 +4,9 @@
 // settings, so a write changes what the next read, group read and {M ALL...} return, and
 // {M DEFW} puts every setting back to its default. An order OrderCheck rejects gets OrderCheck's
 // reply; one its handler cannot even read (too short) gets none. Orders OrderCheck does not know
-// (such as BrideTo's Swiss-QR groups) get their own branch in Answer, before OrderCheck is asked,
-// keeping their values in the same table.
+// (BrideTo's Swiss-QR groups, {MEQ0...}) get their own branch in Answer, before OrderCheck is
+// asked, keeping their values in the same table; a second argument names the version {M VERR}
+// answers with.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -26,10 +27,15 @@ namespace ScannerStandIn
         // reply) or, after {M DEFW}, its default (OrderCheck's "*" reply).
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
         bool restored;
+        // The version {M VERR} answers with when the stand-in's second argument names one (such
+        // as "MT8205Q-1.0", a Swiss-QR scanner); else OrderCheck's.
+        readonly string version = Environment.GetCommandLineArgs().Length > 2 ? Environment.GetCommandLineArgs()[2] : null;
 
         /// <summary>The reply to one order, "" for none; {M ALL...} gives its header and rows.</summary>
         public string Answer(string order)
         {
+            if (order == "{M VERR}" && version != null) return "{M VERR" + version + "}";
+            if (order.StartsWith("{MEQ0") && order.Length >= 8) return SwissQr(order);
             string reply;
             try { reply = OrderCheck.Command(order); }
             catch (ArgumentOutOfRangeException) { return ""; }
@@ -76,6 +82,36 @@ namespace ScannerStandIn
                 sections.Add(n.ToString("00") + "," + (action == 'R' ? Value(member, id) : Fixed(member, '*', id)));
             }
             return prefix + string.Join(";", sections) + "}";
+        }
+
+        // Swiss-QR groups: {MEQ00} the boot group, the group in use and each group's 15-char,
+        // insert and insert character; {MEQ01} to {MEQ06} a group's mode and six entries;
+        // {MEQ08} the three replace characters. A read ("R") gives what the last write set, else
+        // the factory setting; a write ("W") with as many sections as the group has is kept.
+        string SwissQr(string order)
+        {
+            string code = order.Substring(1, 5), body = order.Substring(7, order.Length - 8);
+            char action = order[6];
+            int group = "01234568".IndexOf(code[4]);
+            int sections = group == 7 ? 3 : 7;
+            if (group >= 0 && action == 'R' && body.Length == 0)
+            {
+                string value;
+                if (!values.TryGetValue(code, out value))
+                {
+                    var parts = new List<string>();
+                    for (int i = 0; i < sections; i++)
+                        parts.Add(group == 0 ? (i == 0 ? "0,1" : i + ",0,0,#00") : group == 7 ? "#00,#00" : i == 0 ? "0" : i + ",0,");
+                    value = string.Join(";", parts);
+                }
+                return "{" + code + "R" + value + "}";
+            }
+            if (group >= 0 && action == 'W' && body.Split(';').Length == sections)
+            {
+                values[code] = body;
+                return "{" + code + "WOK}";
+            }
+            return "{" + code + action + "NG}";
         }
 
         // A reply's text before the value: "{MG001R", "{MS001R01,".

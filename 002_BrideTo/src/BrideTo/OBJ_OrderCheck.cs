@@ -175,8 +175,9 @@ namespace BrideTo
         /// <summary>
         /// Takes one "{...}" frame: the version ("{M VERR...}": version and scanner flags), an
         /// "{M ALL...}" header (the number of group rows that follow), a group row (into the
-        /// tables), a write's answer ("...WOK}"), or a settings-file line of the UHF module
-        /// ("{FF ...}", handed to UHF_Function).
+        /// tables), a write's answer ("...WOK}"), a Swiss QR group ("{MEQ0...}", handed to
+        /// EditQR_Obj) or a settings-file line of the UHF module ("{FF ...}", handed to
+        /// UHF_Function).
         /// </summary>
         public byte Chk_rCommand(string Frame)
         {
@@ -191,6 +192,7 @@ namespace BrideTo
             char Act = Frame[6];
             string Body = Frame.Substring(7, Frame.Length - 8);
             if (Act == 'W') return (byte)(Body == "OK" ? 0x00 : Body == "NG" ? 0x05 : 0x06);
+            if (Code.StartsWith("MEQ0")) return EditQR_Obj.Chk_GroupOrder(Frame);
             if (Code == "M VER" && Act == 'R')
             {
                 // The version tests read up to its first 8 characters (as Set_ScannerType keeps it).
