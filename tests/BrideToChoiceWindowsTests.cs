@@ -10,7 +10,8 @@ namespace Tests
 {
     /// <summary>
     /// BrideTo's choice window (SaveParameter: Save, Reset, Cloning Mode, Match), its debug window
-    /// and its firmware success window, through Main_ZALRIVO on the "New" line without a scanner.
+    /// and its firmware success window, through Main_ZALRIVO on the "New" line (with the stand-in
+    /// scanner where the job talks to one).
     /// </summary>
     public class BrideToChoiceWindowsTests : BrideToSession
     {
@@ -47,6 +48,14 @@ namespace Tests
         });
 
         static string L(int i) => MyParameter.LanguageCollectStr[i];
+
+        /// <summary>The serial link to port, as the Communication dialog saves it.</summary>
+        static void Link(string port)
+        {
+            Settings["Sys_rInterface"] = (byte)0;
+            Settings["Sys_rCommPort"] = port;
+            Settings["Sys_rDelayRS232"] = 2;
+        }
 
         // ---- the jobs
 
@@ -104,26 +113,33 @@ namespace Tests
         }
 
         [Fact]
-        public void TheDebugWindowOpensFromTheConnectDialogAndShowsTraffic()
+        public void TheDebugWindowShowsTheOrdersSentAndTheRepliesReceived()
         {
-            var m = Start();
-            On("Communication", f => { Call(f, "lab_Debug_DoubleClick", f, EventArgs.Empty); f.Close(); });
-            Click(m, "tsmi_Communication_Click", "tsmi_Communication");
-            var debug = MyParameter.Obj_ShowDebugWin;
-            Assert.True(MyParameter.blWin_DebugShow);
-            Assert.True(debug.Visible);
-            // As New_Communication_Obj passes them: the order sent, a reply frame, a note.
-            debug.ShowStr(Encoding.Default.GetBytes("{M VERR}\0"), 8, true);
-            debug.ShowStr(Encoding.Default.GetBytes("{M VERRXXX.XXX}\0"), 15, false);
-            debug.ShowStr("HIDR\r\n", true);
-            debug.UHF_ShowHex = true;
-            debug.ShowStr(new byte[] { 0x02, 0x7B, 0xFF }, 3, false);
-            Assert.Equal(new[] { "Send    : {M VERR}", "Receive : {M VERRXXX.XXX}", "Send    : HIDR", "Receive : 02 7B FF", "" },
-                F<TextBox>(debug, "txt_Show").Lines);
+            using (var device = new Device("ScannerStandIn.exe"))
+            {
+                Link(device.Port);
+                // Opened from the connect dialog, which then asks for the start-up read.
+                On("Communication", f =>
+                {
+                    Call(f, "lab_Debug_DoubleClick", f, EventArgs.Empty);
+                    Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit");
+                });
+                Start();
+                var debug = MyParameter.Obj_ShowDebugWin;
+                Assert.True(debug.Visible);
+                var lines = F<TextBox>(debug, "txt_Show").Lines;
+                Assert.Equal("Send    : {M VERR}", lines[0]);
+                Assert.Equal("Receive : {M VERRXXX.XXX}", lines[1]);
+                Assert.Contains("Receive : {MGA00?01,1:4:5;", string.Join("\n", lines));
 
-            debug.Close();
-            Assert.False(MyParameter.blWin_DebugShow);      // senders stop writing to it
-            debug.Dispose();
+                debug.UHF_ShowHex = true;                   // as UHF_Function sets it for its frames
+                debug.ShowStr(new byte[] { 0x02, 0x7B, 0xFF }, 3, false);
+                lines = F<TextBox>(debug, "txt_Show").Lines;
+                Assert.Equal("Receive : 02 7B FF", lines[lines.Length - 2]);
+                debug.Close();
+                Assert.False(MyParameter.blWin_DebugShow);  // the senders stop writing to it
+                debug.Dispose();
+            }
         }
 
         /// <summary>
@@ -200,19 +216,23 @@ namespace Tests
             Assert.Equal("Disconnected", Settings["Sys_BackRunZALRIVO"]);
         }
 
-        /// <summary>Reset's third choice goes to the scanner, not the tables: with no scanner it fails.</summary>
+        /// <summary>Reset's third choice goes to the scanner, not the tables.</summary>
         [Fact]
         public void ResetToTheScannersDefaultsTalksToTheScanner()
         {
-            var m = Start();
-            OBJ_Parameter.MR_XXX[3, 0] = (byte)(OBJ_Parameter.MR_XXX[0, 0] + 1);
-            var texts = new System.Collections.Generic.List<string>();
-            Choose(2);
-            Note(texts);
-            Click(m, "tsmi_Default_Click", "tsmi_Default");
-            Assert.Equal(new[] { " " + L(193) }, texts);
-            Assert.Equal("Scanner " + L(25) + " :  " + L(193), MyParameter.LineMessage.Text);
-            Assert.NotEqual(OBJ_Parameter.MR_XXX[0, 0], OBJ_Parameter.MR_XXX[3, 0]);
+            using (var device = new Device("ScannerStandIn.exe"))
+            {
+                var m = Start();
+                Link(device.Port);
+                OBJ_Parameter.MR_XXX[3, 0] = (byte)(OBJ_Parameter.MR_XXX[0, 0] + 1);
+                var texts = new System.Collections.Generic.List<string>();
+                Choose(2);
+                Note(texts);
+                Click(m, "tsmi_Default_Click", "tsmi_Default");
+                Assert.Equal(new[] { L(192) }, texts);
+                Assert.Equal("Scanner " + L(25) + " : " + L(192), MyParameter.LineMessage.Text);
+                Assert.NotEqual(OBJ_Parameter.MR_XXX[0, 0], OBJ_Parameter.MR_XXX[3, 0]);
+            }
         }
 
         /// <summary>
