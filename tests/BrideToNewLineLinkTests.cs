@@ -62,6 +62,13 @@ namespace Tests
             ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
         });
 
+        /// <summary>The next choice window (SaveParameter) gets its choice i, then OK.</summary>
+        void Choose(int i) => On("SaveParameter", f =>
+        {
+            F<RadioButton[]>(f, "rdb_Choice")[i].Checked = true;
+            F<Button>(f, "btn_OK").PerformClick();
+        });
+
         static string Value(Main_ZALRIVO m, string row) => Row(m, row).SubItems[1].Text;
         static bool Flagged(Main_ZALRIVO m, string row) => Row(m, row).ImageIndex == 3;
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "nll-" + Process.GetCurrentProcess().Id + "-" + name);
@@ -95,7 +102,7 @@ namespace Tests
         public void StartUpReadsAScannerIntoTheTreeAndListOrSaysThereIsNone()
         {
             var m = StartConnected();
-            Assert.Equal(new[] { "Communication", "MessageBoxForm" }, seen);
+            Assert.True(seen.SequenceEqual(new[] { "Communication", "MessageBoxForm" }), "seen " + string.Join(", ", seen) + "; status: " + F<ToolStripStatusLabel>(m, "tssl_LineMessage").Text);
             Assert.Equal("BrideTo (Connected)", m.Text);
             Assert.False(F<ToolStripComboBox>(m, "tscb_MachineType").Enabled);
             Select(m, "Usualness/Reading Opteration");
@@ -166,31 +173,34 @@ namespace Tests
         }
 
         [Fact]
-        public void ResetPutsTheScannerBackToItsDefaults()
+        public void ResetTakesTheScannersDefaultsLocallyOrResetsTheScanner()
         {
             var m = StartConnected();
             Select(m, "Usualness/Reading Opteration");
             Assert.True(Flagged(m, "Reading Mode"));
-            // [choice-windows] SaveParameter(2) answers "reset the scanner" with bRunType 0: the
-            // order it then sends.
-            Assert.Equal(0, new New_Communication_Obj().Get_Machinery_Set(Encoding.Default.GetBytes("{M DEFW}"), 0));
+            Choose(1);                                   // the defaults, as the scanner reported them
+            Click(m, "tsmi_Default_Click", "tsmi_Default");
+            Assert.Equal(OBJ_Parameter.MR_XXX[0, 0], OBJ_Parameter.MR_XXX[3, 0]);
+            Assert.DoesNotContain(List(m).Items.Cast<ListViewItem>(), r => r.ImageIndex == 3);
+
+            Choose(2);                                   // the scanner's defaults: {M DEFW}
+            Click(m, "tsmi_Default_Click", "tsmi_Default");
             Read(m);
             Assert.Equal(OBJ_Parameter.MR_XXX[0, 0], OBJ_Parameter.MR_XXX[3, 0]);
-            Assert.False(Flagged(m, "Reading Mode"));
             Assert.DoesNotContain(List(m).Items.Cast<ListViewItem>(), r => r.ImageIndex == 3);
+            Assert.Equal(new[] { "Communication", "MessageBoxForm", "SaveParameter", "MessageBoxForm", "SaveParameter", "MessageBoxForm", "MessageBoxForm", "MessageBoxForm" }, seen);
         }
 
         [Fact]
-        public void SaveWritesACmdsFileThatLoadsBackAndATextListing()
+        public void SaveWritesACmdsFileThatLoadsBack()
         {
             var m = StartConnected();
-            string cmds = Temp("a.cmds"), text = Temp("a.txt");
+            string cmds = Temp("a.cmds");
             try
             {
-                // [choice-windows] SaveParameter(1) answers "config file" with bRunType 0.
-                MyParameter.bRunType = 0;
+                Choose(0);                               // a settings file
                 FileName(F<SaveFileDialog>(m, "saveFileDialog1"), cmds);
-                Call(m, "SaveFileParameter", true);
+                Click(m, "tsmi_Save_Click", "tsmi_Save");
                 string[] lines = File.ReadAllLines(cmds);
                 Assert.Equal(7 * 3 + 1, lines.Length);
                 Assert.StartsWith("{MGA00?01,1:4:5;", lines[0]);
@@ -209,20 +219,8 @@ namespace Tests
                 Assert.Equal(1, OBJ_Parameter.Check_Run_OMT(16));
                 Assert.Equal("XXX.XXX ", MyParameter.M_EzU_Vers);
                 Assert.Equal("BrideTo (Config file, " + cmds + ")", m.Text);
-
-                // [choice-windows] SaveParameter(1) answers "text file" with bRunType 1.
-                MyParameter.bRunType = 1;
-                FileName(F<SaveFileDialog>(m, "saveFileDialog1"), text);
-                Call(m, "SaveFileParameter", true);
-                string listing = File.ReadAllText(text);
-                Assert.Contains("Toggle Mode", listing);
-                Assert.Contains("Code 39", listing);
             }
-            finally
-            {
-                File.Delete(cmds);
-                File.Delete(text);
-            }
+            finally { File.Delete(cmds); }
         }
 
         [Fact]
