@@ -64,7 +64,7 @@ static class UhfReaderStandIn
     }
 
     // The CRC as MainF01.CalcCrc16 makes it: seed FFFF, bits shifted in at the bottom, 1021 when bit 15 falls out.
-    static int Crc(byte[] b, int from, int count)
+    internal static int Crc(byte[] b, int from, int count)
     {
         int crc = 0xFFFF;
         for (int i = from; i < from + count; i++)
@@ -77,7 +77,7 @@ static class UhfReaderStandIn
         return crc;
     }
 
-    static byte[] Reply(byte cmd, int status, params byte[] data)
+    internal static byte[] Reply(byte cmd, int status, params byte[] data)
     {
         var r = new List<byte> { 0xFF, (byte)data.Length, cmd, (byte)(status >> 8), (byte)status };
         r.AddRange(data);

@@ -554,7 +554,7 @@ namespace BrideTo
                     if(Mode==0) sshs += " ";
                 }
                 
-                uint CmPs=Convert.ToUInt32(sshs, 16);
+                uint CmPs=Convert.ToUInt32(sshs.Replace(" ", ""), 16);
 
                 // Both bounds are exclusive, and one entry out of range drops every entry after
                 // it.
@@ -824,6 +824,8 @@ namespace BrideTo
             byte len = CMDS[1];
 
             string VERs = Encoding.Default.GetString(CMDS, 7, len - 7);
+            // The text also stands in row 1, where WriteFileUHF's version line takes it from.
+            for (int ii = 0; ii < len - 7 && ii < (Inx == PU_FW_1Ver ? 20 : 16); ii++) UHF_XXX[1, Inx + ii] = CMDS[7 + ii];
 
             VERs = VERs.Trim('\0');
             if (Inx == PU_FW_1Ver)
@@ -1074,7 +1076,7 @@ namespace BrideTo
                     // holding its hex digits.
                     jj = (byte)((UHF_XXX[1, Ix] / 2) + 1);
                     if (UHF_XXX[1, Ix] % 2 != 0) jj++;
-                    strs = Convert.ToString(jj, 16).PadLeft(2, '0').ToUpper() + " ";
+                    strs = "";
 
                     for (kk = 0; kk < jj; kk++)
                     {
