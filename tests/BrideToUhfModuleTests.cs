@@ -200,10 +200,13 @@ namespace Tests
             var before = (byte[,])Table.Clone();
             try
             {
-                // [choice-windows] SaveParameter(1) answers "config file" with bRunType 0.
-                MyParameter.bRunType = 0;
+                On("SaveParameter", f =>
+                {
+                    F<RadioButton[]>(f, "rdb_Choice")[0].Checked = true;   // a settings file
+                    F<Button>(f, "btn_OK").PerformClick();
+                });
                 On("DialogForm", f => DialogFile(F<SaveFileDialog>(m, "saveFileDialog1"), cmds));
-                Call(m, "SaveFileParameter", true);
+                Click(m, "tsmi_Save_Click", "tsmi_Save");
                 string[] uhf = File.ReadAllLines(cmds).SkipWhile(l => !l.StartsWith("{M VERR")).Skip(1).ToArray();
                 Assert.Equal(41, uhf.Length);
                 Assert.All(uhf, l => Assert.StartsWith("{FF ", l));
