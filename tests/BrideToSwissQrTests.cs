@@ -191,23 +191,28 @@ namespace Tests
         /// <summary>
         /// Group 0 carries the boot and use group and each group's flags (unset ones as '0'), 1-6
         /// the mode and entries (length 0 without its items), 7 the replace characters as {MEQ08};
-        /// each reads back into what made it, marking what the scanner has.
+        /// each reads back into what made it, marking what the scanner has; the Cloning Mode
+        /// sheet's group QR codes carry the same text.
         /// </summary>
         [Fact]
         public void GroupOrdersCarryTheTablesAndTheEntriesAndReadBackTheSame()
         {
+            Start();                                                    // the sheet's language texts
             var q = OBJ_Parameter.SQR_XXX;
+            Array.Clear(q, 0, q.Length);
             q[3, 0, 1] = (byte)'2';
             q[3, 3, 2] = (byte)'1';
             q[3, 3, 3] = (byte)'*';
             q[3, 7, 2] = 0x0D;
             q[3, 8, 2] = (byte)' ';
-            Entry(0).Items.AddRange(new object[] { "L05", "All" });
-            MyParameter.OrderLen[0] = 40;
-            Entry(1).Items.Add("L06");
+            q[3, 6, 0] = (byte)'1';
+            Entry(30).Items.AddRange(new object[] { "L05", "CR", "All" });
+            MyParameter.OrderLen[30] = 40;
+            Entry(31).Items.Add("L06");
             string[] orders = Enumerable.Range(0, 8).Select(g => EditQR_Obj.CMD_GroupOrder((byte)g)).ToArray();
             Assert.Equal("{MEQ00R0,2;1,0,0,#00;2,0,0,#00;3,0,1,#2A;4,0,0,#00;5,0,0,#00;6,0,0,#00}", orders[0]);
-            Assert.Equal("{MEQ01R0;1,40,L05>;2,0,;3,0,;4,0,;5,0,;6,0,}", orders[1]);
+            Assert.Equal("{MEQ01R0;1,0,;2,0,;3,0,;4,0,;5,0,;6,0,}", orders[1]);
+            Assert.Equal("{MEQ06R1;1,40,L05#0D>;2,0,;3,0,;4,0,;5,0,;6,0,}", orders[6]);
             Assert.Equal("{MEQ08R#00,#00;#00,#00;#0D,#20}", orders[7]);
             Assert.All(orders, o => Assert.Equal('R', o[6]));
 
@@ -218,7 +223,14 @@ namespace Tests
             Assert.Equal(orders, Enumerable.Range(0, 8).Select(g => EditQR_Obj.CMD_GroupOrder((byte)g)));
             Assert.True(OBJ_Parameter.IsMEQ08());
             Assert.Equal(1, q[4, 3, 3]);
-            Assert.Equal(new[] { "L05", "All" }, Items(0));
+            Assert.Equal(new[] { "L05", "CR", "All" }, Items(30));
+
+            // As a write; the last QR code drawn is group 6's.
+            using (var sheet = new BarcodeClone())
+            {
+                Call(sheet, "QR_Group", (byte)1);
+                Assert.Equal(orders[6].Substring(0, 6) + "W" + orders[6].Substring(7), EditQR_Obj.ContentStr);
+            }
         }
 
         /// <summary>A line that cannot be read is refused whole; write answers are taken or refused.</summary>
