@@ -1265,6 +1265,8 @@ namespace BrideTo
 
             for (int i = 0; i < Length; i++)
             {
+                // A process that has ended since the list was taken has no title or name any more.
+                try {
                 if (ProgramTitle.Length > 0)
                 {
 
@@ -1275,6 +1277,7 @@ namespace BrideTo
 
                     if (ProgramName == PS[i].ProcessName) return true;
                 }
+                } catch (InvalidOperationException) { }
             }
 
             Process[] PS2 = Process.GetProcessesByName(ProgramName);
