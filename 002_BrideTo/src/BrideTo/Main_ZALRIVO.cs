@@ -1287,9 +1287,11 @@ namespace BrideTo {
                     Unb = 1; KiN = 27;
                 }
             }
-            // Nothing is selected when no node was selected before the rebuild.
+            // Nothing is selected when no node was selected before the rebuild, or when the new
+            // line's tree has no such node.
             if (Unb != 0xFF && KiN != 0xFF &&
-                    treeView1.SelectedNode != null) {
+                    treeView1.SelectedNode != null && Unb < treeView1.Nodes.Count &&
+                    KiN < treeView1.Nodes[Unb].Nodes.Count) {
                 if (Enb != 0xFF) {
                     // An Enb beyond the grandchild count falls back to the first grandchild.
                     if (treeView1.Nodes[Unb].Nodes[KiN].Nodes.Count < Enb)

@@ -600,7 +600,7 @@ namespace BrideTo
                 InputIndex = (byte)MyParameter.ObjComboBox.SelectedIndex;
             }
             // A text change caused by typing or arrow keys only clears the flag. A change from a
-            // mouse pick commits the value and closes the editor at once.
+            // mouse pick commits the value and closes the editor.
             if (KeyInputChanged)
             {
                 KeyInputChanged = false;
@@ -608,7 +608,9 @@ namespace BrideTo
             }
             else if (this.WriteObjComboBox())
             {
-                this.ColseObjComboBox();
+                // Closed once the text change is over: Mono's ComboBox still uses its text box
+                // after raising TextChanged, so disposing it here throws.
+                ObjListView.BeginInvoke(new MethodInvoker(this.ColseObjComboBox));
             }
         }
 
@@ -695,7 +697,7 @@ namespace BrideTo
                 {
                     BarcodeSet = Swap_Tab153(MyParameter.ObjComboBox.Text);
                 }
-                else if ((MyParameter.CheckTab_Place == 0x9f) && (MyParameter.CheckTab_Index == 2))
+                else if ((MyParameter.CheckTab_Place == 0x9f) && (MyParameter.CheckTab_Index == 2) && (Properties.Settings.Default.Run_LineType == 0))
                 {
                     BarcodeSet = Swap_Tab159(MyParameter.ObjComboBox.Text);
                 }
@@ -785,7 +787,7 @@ namespace BrideTo
                 {
                     BarcodeSet = Swap_OK_SoundTime(MyParameter.ObjComboBox.Text);
                 }
-                else if ((MyParameter.CheckTab_Place == 0x93) && (MyParameter.Check_RunLineType("0000000001") || ((MyParameter.ScannerNumbers_Tab != 0) && (MyParameter.ScannerNumbers_Tab != 9))))
+                else if ((MyParameter.CheckTab_Place == 0x93) && (MyParameter.Check_RunLineType("0000000001") || ((Properties.Settings.Default.Run_LineType != 0) && (MyParameter.ScannerNumbers_Tab != 9))))
                 {
                     BarcodeSet = Swap_IndexNum(MyParameter.ObjComboBox.Text);
                 }
@@ -822,7 +824,7 @@ namespace BrideTo
                 }
                 else if ((MyParameter.CheckTab_Place == 0xab) && MyParameter.Check_RunLineType("0000011010"))
                 {
-                    BarcodeSet = (byte)(MyParameter.ObjComboBox.SelectedIndex + 1);
+                    BarcodeSet = MyParameter.ObjComboBox.SelectedIndex < 0 ? MyParameter.BarcodeSetTable[3, 0xab] : (byte)(MyParameter.ObjComboBox.SelectedIndex + 1);
                 }
                 else if ((MyParameter.CheckTab_Place == 0xab) && (MyParameter.IsMT820x(1) || ((BrideTo.Properties.Settings.Default.Run_LineType == 7) && (MyParameter.VersionNumber(6, 2) > 1))))
                 {
@@ -948,7 +950,7 @@ namespace BrideTo
             {
                 return 9;
             }
-            else if (TxtStr == "Laser Auto Sensing Mode" || TxtStr == "*Infrared Auto Sensing Mode" || TxtStr == "FJ Alternate Switching Mode")
+            else if (TxtStr == "Laser Auto Sensing Mode" || TxtStr == "*Infrared Auto Sensing Mode" || TxtStr == "Infrared Auto Sensing Mode" || TxtStr == "FJ Alternate Switching Mode")
             {
                 return 10;
             }

@@ -46,6 +46,7 @@ namespace BrideTo
         /// </summary>
         private byte Swap_RS232BaudRate(string TxtStr)
         {
+            TxtStr = TxtStr.TrimStart('*');
             if (TxtStr == "300 bps")
                 return (1);
             else if (TxtStr == "600 bps")
@@ -524,6 +525,7 @@ namespace BrideTo
         /// </summary>
         private byte Swap_Bi_Color(string TxtStr)
         {
+            TxtStr = TxtStr.TrimStart('*');
             if ((TxtStr == "Green -> Red") || (TxtStr == "*Green -> Red"))
                 return (0);
             else if (TxtStr == "Red -> Green")
@@ -637,6 +639,7 @@ namespace BrideTo
         }
         private byte Swap_BT_ScannerBT(string TxtStr)
         {
+            TxtStr = TxtStr.TrimStart('*');
             string Binary_String = Convert.ToString(MyParameter.BarcodeSetTable[3, MyParameter.CheckTab_Place], 2).PadLeft(8, '0');
             byte[] Binarty_Swap = Encoding.Default.GetBytes(Binary_String);
             // Bits 7..6 hold the beep mode: Mute is 10, warning only is 01 and no power-up beep is

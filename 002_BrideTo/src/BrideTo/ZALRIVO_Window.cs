@@ -371,6 +371,8 @@ namespace BrideTo
                  if (Properties.Settings.Default.Run_LineType == 5 && MyParameter.ScannerNumbers_Tab == 51)
                  {
                      MyParameter.CheckTab_Index = 2;
+                     // WinKeyboard takes up to this many characters (141 and 139).
+                     MyParameter.ItemPlaceLen = 2;
                      DefaultIndex = 2;
                      return 212;
                  }

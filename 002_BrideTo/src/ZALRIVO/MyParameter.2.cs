@@ -214,6 +214,39 @@ namespace BrideTo
         }
 
         /// <summary>
+        /// Row 0 past byte 255 on the lines that keep settings there, as the editors
+        /// (ZALRIVO_Window's Chk mappers) give their defaults: the 2D symbologies of lines 5 to 8
+        /// and the GS1 Composite (256) of lines 7 and 8: state, lengths 1 to the editor's maximum
+        /// (high byte first), no code ID; on lines 7 and 8 also the postal lengths and code IDs,
+        /// the Bypass Mode timeout and the other 2D code IDs.
+        /// </summary>
+        private static void ScannerDefault2D()
+        {
+            if (!Check_RunLineType("0000011110")) return;
+            int[,] Sym = { { 310, 1, 2750 }, { 319, 0, 366 }, { 327, 1, 4000 }, { 335, 1, 3116 }, { 343, 0, 150 },
+                           { 350, 0, 600 }, { 357, 0, 2048 }, { 364, 1, 3832 }, { 372, 0, 4000 }, { 256, 0, 2435 } };
+            for (int i = 0; i < Sym.GetLength(0); i++)
+            {
+                int Place = Sym[i, 0];
+                BarcodeSetTable[0, Place] = (byte)Sym[i, 1];
+                BarcodeSetTable[0, Place + 2] = 1;
+                BarcodeSetTable[0, Place + 3] = (byte)(Sym[i, 2] >> 8);
+                BarcodeSetTable[0, Place + 4] = (byte)Sym[i, 2];
+                BarcodeSetTable[0, Place + 5] = BarcodeSetTable[0, Place + 6] = 255;
+            }
+            if (!Check_RunLineType("0000000110")) return;
+            foreach (int Place in new[] { 270, 275 })
+            {
+                BarcodeSetTable[0, Place + 1] = 4;
+                BarcodeSetTable[0, Place + 2] = 80;
+                BarcodeSetTable[0, Place + 3] = BarcodeSetTable[0, Place + 4] = 255;
+            }
+            for (int Place = 286; Place < 306; Place++) BarcodeSetTable[0, Place] = 255;
+            foreach (int Place in new[] { 381, 384, 387 }) BarcodeSetTable[0, Place] = BarcodeSetTable[0, Place + 1] = 255;
+            BarcodeSetTable[0, 379] = 2;
+        }
+
+        /// <summary>
         /// Row 0 defaults that differ for one scanner: line type 0 with scanner table 54 reads
         /// shorter Codabar, Interleaved, Industrial, Code 93 and Code 128 barcodes.
         /// </summary>

@@ -1010,6 +1010,7 @@ namespace BrideTo
             {
                 BarcodeSetTable[0, i] = 0;
             }
+            ScannerDefault2D();
         }
         #endregion
 
