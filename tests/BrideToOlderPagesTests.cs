@@ -164,10 +164,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Save writes row 3, a 0 and the scanner number (517 bytes); Operation > Load puts a file
-        /// back into row 3, and the next start on an older line opens the last file. Save is run
-        /// from SaveFileParameter, past the choice window (SaveParameter) that Operation > Save
-        /// shows first.
+        /// Operation > Save (a settings file, in the choice window) writes row 3, a 0 and the
+        /// scanner number (517 bytes); Operation > Load puts a file back into row 3, and the next
+        /// start on an older line opens the last file.
         /// </summary>
         [Fact]
         public void SaveAndLoadAZalrivoFileAndTheNextStartOpensTheLastOne()
@@ -177,9 +176,13 @@ namespace Tests
             Select(m, "Usualness/Reading Opteration");
             Edit(m, "Code ID");
             Pick("AIM ID On");
-            MyParameter.bRunType = 0;
+            On("SaveParameter", f =>
+            {
+                F<RadioButton[]>(f, "rdb_Choice")[0].Checked = true;
+                F<Button>(f, "btn_OK").PerformClick();
+            });
             AnswerFile(File1);
-            Call(m, "SaveFileParameter", true);
+            Click(m, "tsmi_Save_Click", "tsmi_Save");
             byte[] saved = File.ReadAllBytes(File1);
             Assert.Equal(517, saved.Length);
             Assert.Equal(2, saved[104]);
@@ -253,10 +256,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Rows edited by a dialog on the data editing pages and the memory format: the enabled
-        /// format's rows appear, Code Type (SET_CodeType mode 1) and the memory format (SET_Memory
-        /// mode 1) write their bytes and the list shows them, Clear Format asks and then zeroes
-        /// the format.
+        /// Rows edited by a dialog: the enabled format's rows appear, Code Type (SET_CodeType mode
+        /// 1), the preamble (SpeciallKeyboard mode 1) and the memory format (SET_Memory mode 1)
+        /// write their bytes and the list shows them, Clear Format asks and then zeroes the
+        /// format.
         /// </summary>
         [Fact]
         public void DialogRowsWriteTheirBytesAndTheListShowsThem()
@@ -282,6 +285,19 @@ namespace Tests
             Answer("Yes");
             Edit(m, "F-2 Clear Format");
             Assert.Equal(new byte[] { 2, 0, 0 }, new[] { Cell(256), Cell(336 + 0x10), Cell(355) });
+
+            Select(m, "Usualness/Others");
+            On("SpeciallKeyboard", f =>
+            {
+                F<TextBox>(f, "txt_Char").Text = "A";
+                F<Button>(f, "btn_Add").PerformClick();
+                F<ListBox>(f, "lst_Keys").SelectedItem = "Enter";
+                Call(f, "lst_Keys_DoubleClick", null, EventArgs.Empty);
+                F<Button>(f, "btn_OK").PerformClick();
+            });
+            Edit(m, "Preamble");
+            Assert.Equal(new byte[] { 2, (byte)'A', 0xE7, 0 }, new[] { Cell(105), Cell(106), Cell(107), Cell(108) });
+            Assert.Equal("A[Enter]", Value(m, "Preamble"));
 
             Choose(m, "Wireless");
             Select(m, "Usualness/Interfaces Mode");
