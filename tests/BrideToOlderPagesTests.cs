@@ -257,9 +257,9 @@ namespace Tests
 
         /// <summary>
         /// Rows edited by a dialog: the enabled format's rows appear, Code Type (SET_CodeType mode
-        /// 1), the preamble (SpeciallKeyboard mode 1) and the memory format (SET_Memory mode 1)
-        /// write their bytes and the list shows them, Clear Format asks and then zeroes the
-        /// format.
+        /// 1), the preamble (SpeciallKeyboard mode 1), the memory format (SET_Memory mode 1) and
+        /// the clock (SET_DateTime mode 1) write their bytes and the list shows them, Clear Format
+        /// asks and then zeroes the format.
         /// </summary>
         [Fact]
         public void DialogRowsWriteTheirBytesAndTheListShowsThem()
@@ -314,6 +314,14 @@ namespace Tests
             Assert.Equal(new byte[] { 8, 13, 5 }, new[] { Cell(140), Cell(191), Cell(194) });
             Assert.Equal("YYYY/MM/DD", Value(m, " Date format"));
             Assert.Equal("Item No.,Date,Time,Barcode Data,Qty,", Value(m, " Data Format"));
+            Assert.Equal("", Value(m, "Date & Time"));
+            On("SET_DateTime", f =>
+            {
+                F<DateTimePicker>(f, "dtp_DateTime").Value = new DateTime(2025, 6, 7, 8, 9, 10);
+                F<Button>(f, "btn_OK").PerformClick();
+            });
+            Edit(m, "Date & Time");
+            Assert.Equal("2025/06/07 08:09:10", Value(m, "Date & Time"));
         }
 
         /// <summary>

@@ -172,6 +172,7 @@ namespace BrideTo
             if (Tb(140) == 8)
             {
                 Memory(false);
+                Row("Date & Time", DateTimeText(), 210, 12);
                 Row("Power-off Timeout (mm:ss)", Show01BT_AutoOff(), 162, 8);
             }
             else
@@ -579,6 +580,21 @@ namespace BrideTo
             Str("Code 128/GS1 DataBar Define FUNC1", 92, 1);
             Pair("GS1-AI State", 180, 4, 11);
             Num("GTIN-PI(EAN/UPC)", 85);
+            string[] Gtin = { "GTIN-14(EAN/UPC/ITF) State", "GTIN-16(EAN/UPC/ITF) State", "GTIN-13(GS1 128/GS1 DataBar) State", "GTIN-14(GS1 128/GS1 DataBar) State" };
+            for (byte i = 0; i < 4; i++) Flag(Gtin[i], 84, (byte)(4 + i), 3);
+        }
+
+        /// <summary>The scanner clock's 12 digits (YYMMDDhhmmss at 210) as SET_DateTime shows them; "" when they are no digits.</summary>
+        private static string DateTimeText()
+        {
+            string Digits = "";
+            for (int i = 210; i < 222; i++)
+            {
+                if (Tb(i) < '0' || Tb(i) > '9') return "";
+                Digits += (char)Tb(i);
+            }
+            return "20" + Digits.Substring(0, 2) + "/" + Digits.Substring(2, 2) + "/" + Digits.Substring(4, 2) + " " +
+                   Digits.Substring(6, 2) + ":" + Digits.Substring(8, 2) + ":" + Digits.Substring(10, 2);
         }
 
         /// <summary>The edit groups of an MT820x on line 8 (places 490 to 505).</summary>
