@@ -25,21 +25,6 @@ namespace Tests
             return path;
         }
 
-        /// <summary>The next choice window gets choice i (0 = the first shown), the match file if given, then OK.</summary>
-        void Choose(int i, string matchPath = null) => On("SaveParameter", f =>
-        {
-            F<RadioButton[]>(f, "rdb_Choice")[i].Checked = true;
-            if (matchPath != null) F<TextBox>(f, "txt_MatchPath").Text = matchPath;
-            F<Button>(f, "btn_OK").PerformClick();
-        });
-
-        /// <summary>The next file dialog gets path as its file name, then Save.</summary>
-        void SaveAs(string path) => On("DialogForm", f =>
-        {
-            f.Controls.OfType<ComboBox>().ElementAt(1).Text = path;
-            f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        });
-
         /// <summary>The text of the next message box goes to texts.</summary>
         void Note(System.Collections.Generic.List<string> texts) => On("MessageBoxForm", f =>
         {
@@ -65,13 +50,13 @@ namespace Tests
             var m = Start();
             string text = Temp("list.txt"), cmds = Temp("settings.cmds");
             Choose(1);
-            SaveAs(text);
+            AnswerFile(text);
             Click(m, "tsmi_Save_Click", "tsmi_Save");
             Assert.Equal(text, Settings["Sys_SaveTextPath"]);
             Assert.Contains("Interface", File.ReadAllText(text));
 
             Choose(0);
-            SaveAs(cmds);
+            AnswerFile(cmds);
             Click(m, "tsmi_Save_Click", "tsmi_Save");
             Assert.Equal(cmds, Settings["Sys_BackRunZALRIVO"]);
             Assert.Equal("{M VERR" + MyParameter.M_EzU_Vers + "}\r\n", File.ReadAllText(cmds));   // no scanner read: only the version line
@@ -182,7 +167,7 @@ namespace Tests
             var m = Start();
             string cmds = Temp("exit.cmds");
             Answer("Yes");
-            SaveAs(cmds);
+            AnswerFile(cmds);
             Click(m, "tsmi_Exit_Click", "tsmi_Exit");
             Assert.True(m.IsDisposed);
             Assert.Equal("{M VERR" + MyParameter.M_EzU_Vers + "}\r\n", File.ReadAllText(cmds));

@@ -55,20 +55,6 @@ namespace Tests
             Click(m, "tsmi_Read_Click", "tsmi_Read");
         }
 
-        /// <summary>The next file dialog of this FileDialog is answered with path.</summary>
-        void FileName(FileDialog dialog, string path) => On("DialogForm", f =>
-        {
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-        });
-
-        /// <summary>The next choice window (SaveParameter) gets its choice i, then OK.</summary>
-        void Choose(int i) => On("SaveParameter", f =>
-        {
-            F<RadioButton[]>(f, "rdb_Choice")[i].Checked = true;
-            F<Button>(f, "btn_OK").PerformClick();
-        });
-
         static string Value(Main_ZALRIVO m, string row) => Row(m, row).SubItems[1].Text;
         static bool Flagged(Main_ZALRIVO m, string row) => Row(m, row).ImageIndex == 3;
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "nll-" + Process.GetCurrentProcess().Id + "-" + name);
@@ -199,7 +185,7 @@ namespace Tests
             try
             {
                 Choose(0);                               // a settings file
-                FileName(F<SaveFileDialog>(m, "saveFileDialog1"), cmds);
+                AnswerFile(cmds);
                 Click(m, "tsmi_Save_Click", "tsmi_Save");
                 string[] lines = File.ReadAllLines(cmds);
                 Assert.Equal(7 * 3 + 1, lines.Length);
@@ -213,7 +199,7 @@ namespace Tests
                 OBJ_Parameter.Clear_RunTMx();
                 OBJ_Parameter.MR_XXX[3, 0] = OBJ_Parameter.MR_XXX[0, 0] = 0;
                 MyParameter.M_EzU_Vers = "";
-                FileName(F<OpenFileDialog>(m, "openFileDialog1"), cmds);
+                AnswerFile(cmds);
                 Click(m, "tsmi_Open_Click", "tsmi_Open");
                 Assert.Equal(before, OBJ_Parameter.MR_XXX);
                 Assert.Equal(1, OBJ_Parameter.Check_Run_OMT(16));

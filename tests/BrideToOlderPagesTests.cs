@@ -70,23 +70,6 @@ namespace Tests
             Application.DoEvents();
         }
 
-        /// <summary>The next file dialog gets path typed in and its Open / Save button pressed.</summary>
-        void AnswerFile(string path) => On("DialogForm", f =>
-        {
-            object dialog = F<object>(f, "owner");
-            Func<string, object> field = name =>
-            {
-                for (Type t = dialog.GetType(); t != null; t = t.BaseType)
-                {
-                    var fi = t.GetField(name, Any);
-                    if (fi != null) return fi.GetValue(dialog);
-                }
-                return null;
-            };
-            ((ComboBox)field("fileNameComboBox")).Text = path;
-            ((Button)field("openSaveButton")).PerformClick();
-        });
-
         // ---- the jobs
 
         [Fact]
@@ -176,11 +159,7 @@ namespace Tests
             Select(m, "Usualness/Reading Opteration");
             Edit(m, "Code ID");
             Pick("AIM ID On");
-            On("SaveParameter", f =>
-            {
-                F<RadioButton[]>(f, "rdb_Choice")[0].Checked = true;
-                F<Button>(f, "btn_OK").PerformClick();
-            });
+            Choose(0);
             AnswerFile(File1);
             Click(m, "tsmi_Save_Click", "tsmi_Save");
             byte[] saved = File.ReadAllBytes(File1);

@@ -53,10 +53,14 @@ namespace Tests
                 Array.Clear(t, 0, t.Length);
             MyParameter.TreeItemName = "";
             MyParameter.M_EzU_Vers = "";
+            int dialogTicks = 0;
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
                 {
+                    // Mono's file dialog fills its list on a thread of its own; closed at once, the two can wait for each other.
+                    if (f.GetType().Name == "DialogForm" && ++dialogTicks < 3) continue;
+                    dialogTicks = 0;
                     seen.Add(f.GetType().Name);
                     int i = answers.FindIndex(a => a(f));
                     if (i >= 0) answers.RemoveAt(i);
@@ -89,6 +93,22 @@ namespace Tests
         /// <summary>The next message box is answered with the button whose text is answer.</summary>
         protected void Answer(string answer) => On("MessageBoxForm", f =>
             f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick());
+
+        /// <summary>The next choice window (SaveParameter) gets choice i (0 = the first shown), the match file if given, then OK.</summary>
+        protected void Choose(int i, string matchPath = null) => On("SaveParameter", f =>
+        {
+            F<RadioButton[]>(f, "rdb_Choice")[i].Checked = true;
+            if (matchPath != null) F<TextBox>(f, "txt_MatchPath").Text = matchPath;
+            F<Button>(f, "btn_OK").PerformClick();
+        });
+
+        /// <summary>The next file dialog gets path as its file name, then its Open / Save button.</summary>
+        protected void AnswerFile(string path) => On("DialogForm", f =>
+        {
+            object dialog = F<object>(f, "owner");
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+        });
 
         /// <summary>Starts BrideTo as Program.Main does; the connect dialog is cancelled.</summary>
         protected Main_ZALRIVO Start()

@@ -50,12 +50,6 @@ namespace Tests
             return Start();
         }
 
-        void FileName(FileDialog dialog, string path) => On("DialogForm", f =>
-        {
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-        });
-
         static ListBox Entry(int entry) => MyParameter.Obj_ListBox[entry] ?? (MyParameter.Obj_ListBox[entry] = new ListBox());
         static string[] Items(int entry) => MyParameter.Obj_ListBox[entry].Items.Cast<object>().Select(o => o.ToString()).ToArray();
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "sqr-" + Process.GetCurrentProcess().Id + "-" + name);
@@ -149,8 +143,8 @@ namespace Tests
             try
             {
                 Answer("Yes");
-                FileName(F<SaveFileDialog>(m, "saveFileDialog1"), cmds);
-                FileName(F<SaveFileDialog>(m, "saveFileDialog1"), tfc);
+                AnswerFile(cmds);
+                AnswerFile(tfc);
                 m.Close();
                 Assert.True(m.IsDisposed);
                 Assert.Equal(tfc, Settings["QR_TFC_Path"]);
@@ -160,8 +154,8 @@ namespace Tests
 
                 OBJ_Parameter.SQR_XXX[3, 1, 0] = 0;
                 var n = Start();
-                FileName(F<OpenFileDialog>(n, "openFileDialog1"), cmds);
-                FileName(F<OpenFileDialog>(n, "openFileDialog1"), tfc);
+                AnswerFile(cmds);
+                AnswerFile(tfc);
                 Click(n, "tsmi_Open_Click", "tsmi_Open");
                 Assert.Equal("BrideTo (Config file, " + cmds + ")", n.Text);
                 Assert.Equal(tfc, F<ToolStripStatusLabel>(n, "tssl_PathState").Text);

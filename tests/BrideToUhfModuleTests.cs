@@ -60,12 +60,6 @@ namespace Tests
         static string Value(Main_ZALRIVO m, string row) => Row(m, row).SubItems[1].Text;
 
         /// <summary>Answers the file dialog of this FileDialog with path.</summary>
-        static void DialogFile(FileDialog dialog, string path)
-        {
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-        }
-
         /// <summary>The next window of this type gets act, then its button is clicked.</summary>
         void Ok(string type, string button, Action<Form> act) => On(type, f =>
         {
@@ -199,12 +193,8 @@ namespace Tests
             var before = (byte[,])Table.Clone();
             try
             {
-                On("SaveParameter", f =>
-                {
-                    F<RadioButton[]>(f, "rdb_Choice")[0].Checked = true;   // a settings file
-                    F<Button>(f, "btn_OK").PerformClick();
-                });
-                On("DialogForm", f => DialogFile(F<SaveFileDialog>(m, "saveFileDialog1"), cmds));
+                Choose(0);   // a settings file
+                AnswerFile(cmds);
                 Click(m, "tsmi_Save_Click", "tsmi_Save");
                 string[] uhf = File.ReadAllLines(cmds).SkipWhile(l => !l.StartsWith("{M VERR")).Skip(1).ToArray();
                 Assert.Equal(41, uhf.Length);
@@ -214,7 +204,7 @@ namespace Tests
 
                 Array.Clear(Table, 0, Table.Length);
                 Uhf.GetField("UHF_FW1_VER").SetValue(null, "");
-                On("DialogForm", f => DialogFile(F<OpenFileDialog>(m, "openFileDialog1"), cmds));
+                AnswerFile(cmds);
                 Click(m, "tsmi_Open_Click", "tsmi_Open");
                 Assert.True(MyParameter.Is_Run_UHF);
                 for (int row = 0; row < 2; row++)
