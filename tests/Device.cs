@@ -38,6 +38,13 @@ namespace Tests
             Thread.Sleep(500);
         }
 
+        /// <summary>Ends the stand-in: the test then plays the device on <see cref="DevicePort"/>.</summary>
+        public void Unplug()
+        {
+            standIn.Kill();
+            standIn.WaitForExit(2000);
+        }
+
         public void Dispose()
         {
             foreach (var p in new[] { standIn, socat })

@@ -4,7 +4,9 @@
 // Outside a transfer it echoes each byte it gets (so the wake-up spaces are answered), except '1',
 // which starts a receive: 'C' once a second until a block comes, the header block (file name,
 // size), 1024- or 128-byte blocks with CRC-16 (good ones ACKed, bad ones NAKed), EOT, and the
-// empty closing header. The file is written to the output folder, cut to the header's size.
+// empty closing header. The file is written to the output folder, cut to the header's size. An
+// XMODEM upload (block 1 where the header is wanted, no headers) is written as xmodem.bin, padding
+// included. OlderScannerStandIn uses Open, Get, Send and Receive.
 // Each control byte goes out as its own short write, at least 150 ms after the one before,
 // because Uart_Ymode looks only at the first bytes of each read.
 using System;
@@ -22,14 +24,7 @@ static class YmodemStandIn
 
     static void Main(string[] args)
     {
-        var input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
-        output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
-        new Thread(() =>
-        {
-            var buf = new byte[4096];
-            for (int n; (n = input.Read(buf, 0, buf.Length)) > 0;)
-                for (int i = 0; i < n; i++) received.Add(buf[i]);
-        }) { IsBackground = true }.Start();
+        Open(args[0]);
         while (true)
         {
             int b = Get(Timeout.Infinite);
@@ -38,16 +33,29 @@ static class YmodemStandIn
         }
     }
 
+    /// <summary>Reads the device on a thread of its own; writes go out on a stream of their own.</summary>
+    internal static void Open(string device)
+    {
+        var input = new FileStream(device, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+        output = new FileStream(device, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+        new Thread(() =>
+        {
+            var buf = new byte[4096];
+            for (int n; (n = input.Read(buf, 0, buf.Length)) > 0;)
+                for (int i = 0; i < n; i++) received.Add(buf[i]);
+        }) { IsBackground = true }.Start();
+    }
+
     /// <summary>The next byte from the line, or -1 after ms milliseconds without one.</summary>
-    static int Get(int ms)
+    internal static int Get(int ms)
     {
         byte b;
         return received.TryTake(out b, ms) ? b : -1;
     }
 
-    static void Send(byte b)
+    internal static void Send(params byte[] b)
     {
-        output.Write(new[] { b }, 0, 1);
+        output.Write(b, 0, b.Length);
         output.Flush();
     }
 
@@ -66,12 +74,13 @@ static class YmodemStandIn
     }
 
     /// <summary>One batch of files; gives up after a minute of silence.</summary>
-    static void Receive(string folder)
+    internal static void Receive(string folder)
     {
         string name = null;   // null while a header is wanted
         long size = 0;
         var data = new MemoryStream();
         int expect = 1;   // number of the next data block
+        bool xmodem = false;
         Control(C);
         for (int idle = 0; idle < 60;)
         {
@@ -90,6 +99,7 @@ static class YmodemStandIn
                 File.WriteAllBytes(Path.Combine(folder, Path.GetFileName(name)), file);
                 Console.WriteLine("received " + name + ", " + file.Length + " bytes");
                 Control(ACK);
+                if (xmodem) return;
                 Control(C);
                 name = null;
                 data.SetLength(0);
@@ -111,14 +121,18 @@ static class YmodemStandIn
                 Control(ACK);
                 Control(C);
             }
-            else if (name != null && block[0] == expect)
+            else
             {
-                data.Write(block, 1, block.Length - 1);
-                expect = (expect + 1) & 0xFF;
-                Control(ACK);
+                if (name == null && block[0] == 1) { name = "xmodem.bin"; xmodem = true; }
+                if (name != null && block[0] == expect)
+                {
+                    data.Write(block, 1, block.Length - 1);
+                    expect = (expect + 1) & 0xFF;
+                    Control(ACK);
+                }
+                else if (name != null && block[0] == (byte)(expect - 1)) Control(ACK);   // a repeat
+                else Control(NAK);
             }
-            else if (name != null && block[0] == (byte)(expect - 1)) Control(ACK);   // a repeat
-            else Control(NAK);
         }
     }
 

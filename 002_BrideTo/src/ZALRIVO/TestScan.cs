@@ -507,6 +507,9 @@ namespace BrideTo
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // Mono's SerialPort never raises DataReceived: the tick notes waiting bytes itself.
+            if (!this.Rs232Received && this.serialPort1.IsOpen && this.serialPort1.BytesToRead > 0)
+                this.serialPort1_DataReceived(this.serialPort1, null);
             if (this.Rs232Received)
             {
                 // If a line error was flagged, the pending bytes are dropped and not shown, and no
