@@ -330,5 +330,79 @@ namespace Tests
             Firmware(m, "Y-modem", file);
             Assert.Equal(new[] { " " + L(218) }, said);
         }
+
+        // ---- the link's rules
+
+        /// <summary>
+        /// A wrong checksum is answered 0F and read again, three times, and the whole read is
+        /// tried three times: nine wrong ones end in the checksum error, one is put right.
+        /// </summary>
+        [Fact]
+        public void AWrongChecksumIsReadAgainAndNineEndTheReadInTheChecksumError()
+        {
+            Plug("XXX.XXX", "10");
+            var said = new System.Collections.Generic.List<string>();
+            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+            Note(said);
+            var m = Start();
+            Assert.Equal(new[] { " " + L(223) }, said);
+            Assert.Equal(0, MyParameter.BarcodeSetTable[1, 140]);
+            Assert.Equal(L(192), Retrieve(m));              // the tenth is wrong, the next right
+            Assert.Equal(1, MyParameter.BarcodeSetTable[1, 140]);
+        }
+
+        /// <summary>A scanner that gives no version to "{MVERRR}" is linked by "bin"; the version stays.</summary>
+        [Fact]
+        public void AScannerWithoutVersionIsLinkedByBin()
+        {
+            Plug("-");
+            var m = StartConnected();
+            Assert.Equal("BrideTo (Connected)", m.Text);
+            Assert.Equal(1, MyParameter.BarcodeSetTable[1, 140]);
+            Assert.Equal("        ", MyParameter.M_EzU_Vers);
+        }
+
+        /// <summary>
+        /// No scanner on the port, and the USB and PS/2 links without their native libraries here:
+        /// each read ends in "Cannot connect"; the Communication dialog shows a saved PS/2 link.
+        /// </summary>
+        [Fact]
+        public void EachLinkWithoutItsScannerSaysItCannotConnect()
+        {
+            device = new Device(null);
+            Settings["Sys_rCommPort"] = device.Port;
+            Settings["Sys_rDelayRS232"] = 2;
+            var m = Start();
+            foreach (byte link in new byte[] { 0, 1, 2 })
+            {
+                Settings["Sys_rInterface"] = link;
+                Assert.Equal(" " + L(221), Retrieve(m));
+            }
+            string shown = null;
+            On("Communication", f => { shown = F<ComboBox>(f, "cmb_Communication").Text; f.Close(); });
+            Click(m, "tsmi_Communication_Click", "tsmi_Communication");
+            Assert.Equal("Keyboard(PS2)", shown);
+            Assert.Equal("Interface : Keyboard", F<ToolStripStatusLabel>(m, "tssl_rMessage").Text);
+        }
+
+        /// <summary>The MTO type sends the file as it is over the saved settings; the blocks' CRC-16.</summary>
+        [Fact]
+        public void MtoSendsTheFileAsItIsAndBlocksCarryTheXmodemCrc()
+        {
+            Assert.Equal(0x31C3, ZALRIVO_Communication.Crc16(Encoding.ASCII.GetBytes("123456789"), 0, 9));
+            device = new Device(null);
+            Settings["Sys_rCommPort"] = device.Port;
+            var m = Start();
+            string file = Path.Combine(Folder, "mto.bin");
+            byte[] firmware = Enumerable.Range(0, 3000).Select(i => (byte)(i * 3)).ToArray();
+            File.WriteAllBytes(file, firmware);
+            var got = new MemoryStream();
+            var input = new FileStream(device.DevicePort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            new Thread(() => { try { for (int b; (b = input.ReadByte()) >= 0;) lock (got) got.WriteByte((byte)b); } catch (IOException) { } }) { IsBackground = true }.Start();
+            Firmware(m, "MTO - Type", file);
+            Assert.Contains("FlashSuccess", seen);
+            Pump(() => { lock (got) return got.Length >= firmware.Length; });
+            lock (got) Assert.Equal(firmware, got.ToArray());
+        }
     }
 }
