@@ -61,13 +61,6 @@ namespace Tests
             f.Close();
         });
 
-        void Choose(int i, string matchPath = null) => On("SaveParameter", f =>
-        {
-            F<RadioButton[]>(f, "rdb_Choice")[i].Checked = true;
-            if (matchPath != null) F<TextBox>(f, "txt_MatchPath").Text = matchPath;
-            F<Button>(f, "btn_OK").PerformClick();
-        });
-
         static string L(int i) => MyParameter.LanguageCollectStr[i];
 
         static byte[] Row(int row, int length = 512) =>
@@ -192,6 +185,7 @@ namespace Tests
             Plug();
             Settings["TestShowBack"] = Color.Navy;
             Settings["TestShowFore"] = Color.Yellow;
+            Settings["Sys_SaveTextPath"] = Path.Combine(Folder, "last.txt");
             var m = StartConnected();
             string log = Path.Combine(Folder, "log.txt");
             string title = null, shown = null, hex = null, saved = null, cleared = null;
@@ -199,13 +193,16 @@ namespace Tests
             bool done = false;
             Exception failed = null;
             // Taken once TestScan has linked (its title then names the interface); kept open till
-            // done. The session's timer does not tick again inside its own tick, so the dialogs
-            // TestScan opens meanwhile are answered when their loop is idle.
+            // done. The work runs from TestScan's loop, outside the session's timer tick, so that
+            // the timer answers the dialogs TestScan opens meanwhile.
             answers.Add(f =>
             {
                 if (f.GetType().Name != "TestScan" || !f.Text.EndsWith(")")) return false;
-                try { Work(f); }
-                catch (Exception x) { failed = x; done = true; f.Close(); }
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { Work(f); }
+                    catch (Exception x) { failed = x; done = true; f.Close(); }
+                }));
                 return true;
             });
             Keep("TestScan", () => done);
@@ -241,18 +238,12 @@ namespace Tests
                     Wait(() => false, 200);
                     hex = box.Text.Substring(shown.Length);
                 }
-                On("DialogForm", d =>
-                {
-                    d.Controls.OfType<ComboBox>().ElementAt(1).Text = log;
-                    d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                });
-                Application.Idle += AnswerNested;
+                AnswerFile(log);
                 Click(f, "tsmi_Save_Click", "tsmi_Save");
                 saved = File.Exists(log) ? File.ReadAllText(log) : null;
                 Answer("Yes");
                 Click(f, "tsmi_Clear_Click", "tsmi_Clear");
                 cleared = box.Text;
-                Application.Idle -= AnswerNested;
                 done = true;
                 f.Close();
             }
@@ -266,18 +257,6 @@ namespace Tests
             Assert.Equal("", cleared);
             Assert.Equal((byte)1, Settings["TestShowType"]);
             Assert.Equal(log, Settings["Sys_SaveTextPath"]);
-        }
-
-        /// <summary>The session's answers, for modal windows opened inside one of its own.</summary>
-        void AnswerNested(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && x.GetType().Name != "TestScan").ToArray())
-            {
-                seen.Add(d.GetType().Name);
-                int i = answers.FindIndex(a => a(d));
-                if (i >= 0) answers.RemoveAt(i);
-                else d.Close();
-            }
         }
 
         /// <summary>System > Firmware with the update type and file set in its Communication dialog.</summary>
@@ -356,6 +335,7 @@ namespace Tests
         public void AScannerWithoutVersionIsLinkedByBin()
         {
             Plug("-");
+            Array.Clear(mtAPIr.RS232.EzU_VER, 0, 9);    // as a new process has it
             var m = StartConnected();
             Assert.Equal("BrideTo (Connected)", m.Text);
             Assert.Equal(1, MyParameter.BarcodeSetTable[1, 140]);

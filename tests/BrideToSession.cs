@@ -60,7 +60,7 @@ namespace Tests
                 {
                     // Mono's file dialog fills its list on a thread of its own; closed at once, the two can wait for each other.
                     if (f.GetType().Name == "DialogForm" && ++dialogTicks < 3) continue;
-                    dialogTicks = 0;
+                    if (f.GetType().Name == "DialogForm") dialogTicks = 0;
                     seen.Add(f.GetType().Name);
                     int i = answers.FindIndex(a => a(f));
                     if (i >= 0) answers.RemoveAt(i);

@@ -105,11 +105,14 @@ namespace BrideTo
 
             // Sys_rInterface is used as an item index: 0 serial, 1 USB-HID, 2 PS/2, matching what
             // the save handler writes. Setting it raises TextChanged, which reloads the fields and
-            // resizes the form. "Keyboard(PS2)" is listed later, by the machine type: for a saved
-            // PS/2 link it is listed here first (the machine type then clears it for "New" and
-            // turns it into USB-HID where PS/2 is not offered).
+            // resizes the form. "Keyboard(PS2)" is listed by the machine type: for a saved PS/2
+            // link the machine type is set first (a line without PS/2 turns it into USB-HID).
             if (Properties.Settings.Default.Sys_rInterface >= this.cmb_Communication.Items.Count)
-                this.cmb_Communication.Items.Add("Keyboard(PS2)");
+            {
+                this.tscb_MachineType.Text = Properties.Settings.Default.Run_LineMode;
+                if (Properties.Settings.Default.Sys_rInterface >= this.cmb_Communication.Items.Count)
+                    this.cmb_Communication.Items.Add("Keyboard(PS2)");
+            }
             this.cmb_Communication.SelectedIndex = Properties.Settings.Default.Sys_rInterface;
             // If this changes the check state, the handler also copies the value into
             // MyParameter.IsUseBluetooth.
