@@ -185,9 +185,10 @@ namespace Tests
             Plug();
             Settings["TestShowBack"] = Color.Navy;
             Settings["TestShowFore"] = Color.Yellow;
-            Settings["Sys_SaveTextPath"] = Path.Combine(Folder, "last.txt");
+            // Mono's file dialogs start in the last folder one was closed in: one that stays.
+            Settings["Sys_SaveTextPath"] = Path.Combine(Path.GetTempPath(), "last.txt");
             var m = StartConnected();
-            string log = Path.Combine(Folder, "log.txt");
+            string log = Folder + ".txt";
             string title = null, shown = null, hex = null, saved = null, cleared = null;
             byte[] replies = new byte[2];
             bool done = false;
@@ -257,6 +258,7 @@ namespace Tests
             Assert.Equal("", cleared);
             Assert.Equal((byte)1, Settings["TestShowType"]);
             Assert.Equal(log, Settings["Sys_SaveTextPath"]);
+            File.Delete(log);
         }
 
         /// <summary>System > Firmware with the update type and file set in its Communication dialog.</summary>
