@@ -158,6 +158,34 @@ namespace Tests
             Assert.Equal(mode, Value(m, "Reading Mode"));
         }
 
+        /// <summary>The same reads and writes over USB-HID: the stand-in UsbKbLib carries the reports to the stand-in scanner.</summary>
+        [Fact]
+        public void UsbHidLinkReadsAndWritesTheSettings()
+        {
+            var m = Start();
+            Settings["Sys_rInterface"] = (byte)1;
+            Settings["Sys_rDelayUSB"] = 2;
+            Environment.SetEnvironmentVariable("USBKB_DEVICE", device.Port);
+            Read(m);
+            Assert.Equal("BrideTo (Connected)", m.Text);
+            Assert.Equal("XXX.XXX ", MyParameter.M_EzU_Vers);
+            Select(m, "Symbologies/1D Barcode/Code 39 & Code 32");
+            Assert.Equal("48", Value(m, "Code 39 Length Max"));
+            Edit(m, "Code 39 Length Max");
+            MyParameter.ObjNUD_Int.Value = 30;
+            Key(MyParameter.ObjNUD_Int, '\r');
+
+            Answer("Yes");
+            Click(m, "tsmi_Update_Click", "tsmi_Update");
+            Assert.Equal(MyParameter.LanguageCollectStr[26] + " : " + MyParameter.LanguageCollectStr[192], F<ToolStripStatusLabel>(m, "tssl_LineMessage").Text);
+            Edit(m, "Code 39 Length Max");
+            MyParameter.ObjNUD_Int.Value = 20;
+            Key(MyParameter.ObjNUD_Int, '\r');
+            Read(m);
+            Assert.Equal("30", Value(m, "Code 39 Length Max"));
+            Assert.Equal((byte)1, Settings["Sys_rInterface"]);
+        }
+
         [Fact]
         public void ResetTakesTheScannersDefaultsLocallyOrResetsTheScanner()
         {

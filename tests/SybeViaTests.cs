@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
@@ -112,6 +113,65 @@ namespace Tests
             }
         }
 
+        // Opens the USB-HID link through the Communication dialog, reads waiting 1 s at most; the
+        // stand-in UsbKbLib finds the device on the path USBKB_DEVICE names.
+        static void OpenHid(Main_F1 f, string port)
+        {
+            Environment.SetEnvironmentVariable("USBKB_DEVICE", port);
+            Answer<Communication>(d =>
+            {
+                Field<ComboBox>(d, "cmb_Interface").Text = "USB-HID";
+                Field<TextBox>(d, "txt_Delay").Text = "1";
+                Field<Button>(d, "btn_OK").PerformClick();
+            });
+            Click(f, "TSB_OpenStop");
+            Pump(() => Field<ToolStripItem>(f, "TSB_OpenStop").Text == "Stop");
+        }
+
+        // The host side of the USB-HID link, for SybeVia as the scanner (ASK): sends reports (ID 0,
+        // 8 bytes, FF after the data) and keeps the data of those it gets, in ACK mode decoded
+        // from hex pairs and each answered 06 FF at once; counts the ACKs it gets.
+        sealed class HidHost
+        {
+            readonly FileStream output;
+            readonly List<byte> data = new List<byte>();
+            public int Acks;
+            public HidHost(string path, bool ackMode)
+            {
+                var input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+                output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+                new Thread(() =>
+                {
+                    var r = new byte[9];
+                    try
+                    {
+                        for (int n = 0, m; (m = input.Read(r, n, 9 - n)) > 0;)
+                        {
+                            if ((n += m) < 9) continue;
+                            n = 0;
+                            if (r[1] == 6 && r[2] == 0xFF) { Interlocked.Increment(ref Acks); continue; }
+                            lock (data)
+                                for (int i = 1; i < 9 && r[i] != 0xFF; i += ackMode ? 2 : 1)
+                                    data.Add(ackMode ? Convert.ToByte(Encoding.ASCII.GetString(r, i, 2), 16) : r[i]);
+                            if (ackMode) Send("\x06");
+                        }
+                    }
+                    catch (IOException) { }
+                }) { IsBackground = true }.Start();
+            }
+            public string Received { get { lock (data) return Encoding.ASCII.GetString(data.ToArray()); } }
+            public void Send(string text)
+            {
+                lock (output)
+                    for (int i = 0; i < text.Length; i += 8)
+                    {
+                        byte[] r = Enumerable.Range(i - 1, 9).Select(k => k < i ? (byte)0 : k < text.Length ? (byte)text[k] : (byte)0xFF).ToArray();
+                        output.Write(r, 0, 9);
+                        output.Flush();
+                    }
+            }
+        }
+
         // ---- The jobs, each from the window as the program starts it ----
 
         [Fact]
@@ -202,6 +262,43 @@ namespace Tests
                 Pump(() => host.Received.Count(c => c == '}') == 9, () => host.Received);
                 Assert.StartsWith("{MG001R5}{M ALLR7}{MGA00R01,4;", host.Received);
                 Assert.EndsWith("{MSA12R01,1;02,1,99;03,XX;04,0;05,0;06,0;07,0;08,0;09,0,#00;10,0;11,0;12,0}", host.Received);
+            }
+        }
+
+        [Fact]
+        public void UsbHidOrderGetsTheScannersReplyInReports()
+        {
+            using (var scanner = new Device("ScannerStandIn.exe"))
+            {
+                OpenHid(window, scanner.Port);
+                Enter(window, "{MG001W9}");
+                // SybeVia's log of the reports: the order's two, the scanner's ACK between them, its
+                // reply's two with SybeVia's ACK between.
+                Assert.Equal("{MG001W9}|W: 007B4D473030315739|R: 0006FFFFFFFFFFFFFF|W: 007DFFFFFFFFFFFFFF|"
+                    + "R: 007B4D47303031574F|W: 0006FFFFFFFFFFFFFF|R: 004B7DFFFFFFFFFFFF|{MG001WOK}|", Shown(window).Replace("\r\n", "|"));
+                Enter(window, "{MG001R}");
+                Assert.EndsWith("{MG001R9}\r\n", Shown(window));
+                Click(window, "TSB_OpenStop");
+                Assert.Equal("Open", Field<ToolStripItem>(window, "TSB_OpenStop").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AskModeAnswersOverUsbHidWithAndWithoutAcks(bool ackMode)
+        {
+            Settings["My_ASK_S"] = true;
+            Settings["My_HID_ACK"] = ackMode;
+            using (var pair = new Device(null))
+            {
+                OpenHid(window, pair.Port);
+                var host = new HidHost(pair.DevicePort, ackMode);
+                host.Send(ackMode ? "7B4D47303031527D" : "{MG001R}");
+                Pump(() => host.Received.StartsWith("{MG001R5}"), () => host.Received + " / " + Shown(window));
+                Assert.Equal(ackMode ? "{MG001R5}\0\0\0" : "{MG001R5}", host.Received);
+                Assert.Equal(ackMode, host.Acks > 1);
+                Assert.Contains("{MG001R}", Shown(window));
             }
         }
 

@@ -278,6 +278,20 @@ namespace SybeVia {
 
                         if (Properties.Settings.Default.My_Interface == "USB-HID") {
 
+                            // As the emulator (ASK) the device's orders come as HID reports; the
+                            // next read waits until the timer has answered the last one, whose
+                            // HID writes read the device's ACKs.
+                            if (Properties.Settings.Default.My_ASK_S && ObjArrayIndex == MyObj_ArrD_UART.Count) {
+                                byte[] My_Data = new byte[MyParameter.CommandS.Length];
+                                ChkRun_T_State = 3;
+                                int MyRead_Length = MyParameter.HID_Read(My_Data);
+                                if (MyRead_Length > 0) {
+                                    Array.Resize(ref My_Data, MyRead_Length);
+                                    MyObj_ArrD_UART.Add(My_Data);
+                                    R_Total += MyRead_Length;
+                                }
+                                if (ChkRun_T_State == 3) ChkRun_T_State = 2;
+                            }
                         } else {
 
                             if (serialPort1 != null) {

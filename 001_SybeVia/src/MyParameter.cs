@@ -199,8 +199,7 @@ namespace SybeVia
                 if (Properties.Settings.Default.My_HID_ACK)
                 {
                     // In ACK mode each source byte is sent as two uppercase hex characters, so
-                    // four source bytes fill one 8-byte report. An input whose byte count is not a
-                    // multiple of four leaves its tail unsent because k never reaches 9.
+                    // four source bytes fill one 8-byte report.
                     string Charstring = BitConverter.ToString(Wrbuf_t, j, 1).PadLeft(2, '0');
                     Wrbuf[k++] = sByte(Charstring.Substring(0, 1));
                     Wrbuf[k++] = sByte(Charstring.Substring(1, 1));
@@ -222,7 +221,10 @@ namespace SybeVia
                     j--;
                 }
 
-                // A report is sent only once all eight payload bytes are filled.
+                // A report is sent only once all eight payload bytes are filled; in ACK mode the
+                // last one is filled up with "00" pairs.
+                if (j == Wrbuf_t.Length - 1)
+                    for (; k < 9; k++) Wrbuf[k] = 0x30;
                 if (k == 9)
                 {
                     if (WriteUsbKb(HID_Handle, Wrbuf, 9))

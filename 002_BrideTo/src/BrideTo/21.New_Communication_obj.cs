@@ -976,7 +976,10 @@ namespace BrideTo
         /// </summary>
         private Byte Get_All_Parameter(Boolean ShowMsg)
         {
-
+            // Send_Order steps a progress window for each table an {M ALL} reply carries over HID:
+            // the read's own, as Set_All_Parameter's upload has one.
+            MyParameter.ShowRunCommandTotal = 1;
+            CommonBase.myProgress.CreateObj(86, "Download...");
             for (Int16 j = 1; j < 2; j++)
             {
                 if (MyParameter.blWin_DebugShow) MyParameter.Obj_ShowDebugWin.ShowStr("Get_All " + j.ToString(), true);
@@ -997,6 +1000,7 @@ namespace BrideTo
                     }
                 }
             }
+            CommonBase.myProgress.CloseProgress();
             Close_Communication();
             return MyParameter.ASK_MSG;
         }
