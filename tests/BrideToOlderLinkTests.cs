@@ -100,11 +100,26 @@ namespace Tests
             Assert.Equal((byte)0, Settings["Sys_rInterface"]);
         }
 
-        [Fact]
-        public void UpdateWritesTheWorkingRowAndTheNextReadReturnsIt()
+        /// <summary>
+        /// Over RS-232 (0), USB-HID (1) and the keyboard port (2), picked in the connect dialog: the
+        /// stand-in UsbKbLib and Ps2KbLib carry mtAPIu.USB's reports and dalvoNo.PS2's packets.
+        /// </summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void UpdateWritesTheWorkingRowAndTheNextReadReturnsIt(byte link)
         {
             Plug();
-            var m = StartConnected();
+            Environment.SetEnvironmentVariable(link == 1 ? "USBKB_DEVICE" : "PS2KB_DEVICE", device.Port);
+            On("Communication", f =>
+            {
+                F<ComboBox>(f, "cmb_Communication").SelectedIndex = link;
+                F<TextBox>(f, "txt_Delay").Text = "2";
+                Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit");
+            });
+            var m = Start();
+            Assert.Equal(link == 2 ? "        " : "XXX.XXX ", MyParameter.M_EzU_Vers);   // PS/2 gives no version
             MyParameter.BarcodeSetTable[3, 166] = 45;
             MyParameter.BarcodeSetTable[3, 511] = 0xA5;
             var said = new System.Collections.Generic.List<string>();
@@ -117,6 +132,7 @@ namespace Tests
             Assert.Equal(L(192), Retrieve(m));
             Assert.Equal(45, MyParameter.BarcodeSetTable[3, 166]);
             Assert.Equal(0xA5, MyParameter.BarcodeSetTable[1, 511]);
+            Assert.Equal(link, Settings["Sys_rInterface"]);
         }
 
         [Fact]
@@ -345,8 +361,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// No scanner on the port, and the USB and PS/2 links without their native libraries here:
-        /// each read ends in "Cannot connect"; the Communication dialog shows a saved PS/2 link.
+        /// No scanner on the port, and the USB and PS/2 links without a device (no USBKB_DEVICE,
+        /// PS2KB_DEVICE for the stand-in libraries): each read ends in "Cannot connect", PS/2's
+        /// after its own open message; the Communication dialog shows a saved PS/2 link.
         /// </summary>
         [Fact]
         public void EachLinkWithoutItsScannerSaysItCannotConnect()
@@ -354,11 +371,15 @@ namespace Tests
             device = new Device(null);
             Settings["Sys_rCommPort"] = device.Port;
             Settings["Sys_rDelayRS232"] = 2;
+            Environment.SetEnvironmentVariable("USBKB_DEVICE", null);
+            Environment.SetEnvironmentVariable("PS2KB_DEVICE", null);
             var m = Start();
             foreach (byte link in new byte[] { 0, 1, 2 })
             {
                 Settings["Sys_rInterface"] = link;
-                Assert.Equal(" " + L(221), Retrieve(m));
+                seen.Clear();
+                Assert.Equal(link == 2 ? "PS2開啟失敗!" : " " + L(221), Retrieve(m));
+                Assert.Equal(link == 2 ? 3 : 2, seen.Count);
             }
             string shown = null;
             On("Communication", f => { shown = F<ComboBox>(f, "cmb_Communication").Text; f.Close(); });

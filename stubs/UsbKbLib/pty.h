@@ -1,6 +1,6 @@
-/* stubs/UsbKbLib/pty.h: the pseudo-terminal side of the stand-in for UsbKbLib.dll
-   (stubs/UsbKbLib), not part of the product. A handle is the file descriptor of the device named
-   by an environment variable (stubs/with-device sets it). */
+/* stubs/UsbKbLib/pty.h: the pseudo-terminal side shared by the stand-ins for UsbKbLib.dll and
+   Ps2KbLib.dll (stubs/UsbKbLib, stubs/Ps2KbLib), not part of the product. A handle is the file
+   descriptor of the device named by an environment variable (stubs/with-device sets it). */
 #include <fcntl.h>
 #include <poll.h>
 #include <stdlib.h>
