@@ -622,6 +622,8 @@ namespace BrideTo {
             // 
             resources.ApplyResources(this.richTextBoxPrintCtrl1, "richTextBoxPrintCtrl1");
             this.richTextBoxPrintCtrl1.Name = "richTextBoxPrintCtrl1";
+            this.richTextBoxPrintCtrl1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.richTextBoxPrintCtrl1_KeyPress);
+            this.richTextBoxPrintCtrl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.richTextBoxPrintCtrl1_KeyDown);
             // 
             // pictureBox1
             // 
