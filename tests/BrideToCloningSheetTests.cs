@@ -38,6 +38,9 @@ namespace Tests
 
         static PageControl Page(Form sheet) => F<PageControl>(sheet, "richTextBoxPrintCtrl1");
         static List<Bitmap> Images(Control page) => page.Controls.OfType<PictureBox>().Select(p => (Bitmap)p.Image).ToList();
+        /// <summary>The key message msg reaches the control as from the keyboard.</summary>
+        static void Typed(Control c, int msg, int key) =>
+            typeof(Control).GetMethod("WndProc", Any).Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)key, IntPtr.Zero) });
         static string Decode(Bitmap image) => new BarcodeReader().Decode(image)?.Text;
 
         /// <summary>Once the sheet View > Cloning Mode opens is up, act runs on it, then it closes.</summary>
@@ -49,13 +52,6 @@ namespace Tests
             Assert.Contains("BarcodeClone", seen);
         }
 
-        /// <summary>The next file dialog of this FileDialog is answered with path.</summary>
-        void FileName(FileDialog dialog, string path) => On("DialogForm", f =>
-        {
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-        });
-
         /// <summary>Picks the older machine type in the type box, as the user does.</summary>
         static void Type(Main_ZALRIVO m, string type)
         {
@@ -63,10 +59,20 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>The working table, row 3, as a match file holds it.</summary>
+        static byte[] Row3() => Enumerable.Range(0, 515).Select(i => MyParameter.BarcodeSetTable[3, i]).ToArray();
+
+        static string Match(byte[] table)
+        {
+            string path = Path.Combine(Folder, "reference.zalrivo");
+            File.WriteAllBytes(path, table);
+            return path;
+        }
+
         // ---- the jobs
 
-        [Fact]
-        public void NewLineSheetShowsTheChangedOrdersAsQrCodesWithTheList()
+        /// <summary>BrideTo on the "New" line reads the stand-in scanner, one setting is edited, then the sheet opens for scanner model tab.</summary>
+        void NewLineSheet(ushort tab, Action<Form> act)
         {
             using (var device = new Device("ScannerStandIn.exe"))
             {
@@ -76,20 +82,45 @@ namespace Tests
                 On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
                 var m = Start();
                 OBJ_Parameter.MG_XXX[3, 0] = (byte)(OBJ_Parameter.MG_XXX[3, 0] == 1 ? 3 : 1);
-                MyParameter.ScannerNumbers_Tab = 55;                    // a QR code model
-                string text = null, orders = null;
-                List<Bitmap> images = null;
-                Sheet(m, f =>
-                {
-                    text = Page(f).Text;
-                    images = Images(Page(f));
-                    orders = F<string>(f, "TextClone");
-                });
-                Assert.StartsWith("{MGA00W01," + OBJ_Parameter.MG_XXX[3, 0] + ";", orders);
-                Assert.True(images.Count > 1);                          // pieces of some 600 characters, each ending with an order
-                Assert.Equal(orders, string.Concat(images.Select(Decode)));
-                Assert.Contains("   Interface : ", text);
+                MyParameter.ScannerNumbers_Tab = tab;
+                Sheet(m, act);
             }
+        }
+
+        [Fact]
+        public void NewLineSheetShowsTheChangedOrdersAsQrCodesWithTheList()
+        {
+            string text = null, orders = null;
+            List<Bitmap> images = null;
+            NewLineSheet(55, f =>                                       // a QR code model
+            {
+                text = Page(f).Text;
+                images = Images(Page(f));
+                orders = F<string>(f, "TextClone");
+            });
+            Assert.StartsWith("{MGA00W01," + OBJ_Parameter.MG_XXX[3, 0] + ";", orders);
+            Assert.True(images.Count > 1);                              // pieces of some 600 characters, each ending with an order
+            Assert.Equal(orders, string.Concat(images.Select(Decode)));
+            Assert.Contains("   Interface : ", text);
+        }
+
+        [Fact]
+        public void NewLineCode39ModelsGetTheHeaderLabelThenNumberedTenCharacterPieces()
+        {
+            string orders = null;
+            List<Bitmap> images = null;
+            NewLineSheet(54, f =>
+            {
+                images = Images(Page(f));
+                orders = F<string>(f, "TextClone");
+            });
+            Assert.Equal(".A017$", Decode(images[0]));
+            var fullAscii = new BarcodeReader { Options = { UseCode39ExtendedMode = true } };
+            var pieces = images.Skip(1).Select(i => fullAscii.Decode(i).Text).ToList();
+            Assert.Equal(Enumerable.Range(1, pieces.Count).Select(n => n.ToString("D2")), pieces.Select(p => p.Substring(0, 2)));
+            Assert.All(pieces.Take(pieces.Count - 1), p => Assert.Equal(12, p.Length));
+            Assert.EndsWith(".", pieces.Last());
+            Assert.Equal(orders + ".", string.Concat(pieces.Select(p => p.Substring(2))));
         }
 
         [Fact]
@@ -97,17 +128,11 @@ namespace Tests
         {
             var m = Start();
             Type(m, "General");
-            string reference = Path.Combine(Folder, "reference.zalrivo");
-            byte[] table = Enumerable.Range(0, 515).Select(i => MyParameter.BarcodeSetTable[3, i]).ToArray();
-            File.WriteAllBytes(reference, table);
+            byte[] table = Row3();
+            string reference = Match(table);
             MyParameter.BarcodeSetTable[3, 140] = 0;                    // Keyboard
             MyParameter.BarcodeSetTable[3, 152] = (byte)(table[152] ^ 1);
-            On("SaveParameter", f =>
-            {
-                F<RadioButton[]>(f, "rdb_Choice")[1].Checked = true;
-                F<TextBox>(f, "txt_MatchPath").Text = reference;
-                F<Button>(f, "btn_OK").PerformClick();
-            });
+            Choose(1, reference);
             string text = null;
             List<Bitmap> images = null;
             Sheet(m, f =>
@@ -126,6 +151,7 @@ namespace Tests
         {
             var m = Start();
             string file = Path.Combine(Folder, "sheet.rtf");
+            Settings["Sys_RTF_Path"] = Path.Combine(Folder, "earlier.rtf");  // Mono's dialog starts in its folder
             string saved = null, loaded = null;
             List<Bitmap> images = null;
             bool closed = false;
@@ -134,11 +160,11 @@ namespace Tests
                 Answer("Yes");
                 Click(f, "tsmi_Click", "tsmi_Default");
                 Assert.Equal(".A001$", Decode(Images(Page(f)).Single()));
-                FileName(F<SaveFileDialog>(f, "saveFileDialog1"), file);
+                AnswerFile(file);
                 Click(f, "tsmi_Click", "tsmi_Save");
                 saved = Page(f).Text;
                 Page(f).Clear();
-                FileName(F<OpenFileDialog>(f, "openFileDialog1"), file);
+                AnswerFile(file);
                 Click(f, "tsmi_Click", "tsmi_Load");
                 loaded = Page(f).Text;
                 images = Images(Page(f));
@@ -151,6 +177,61 @@ namespace Tests
             Assert.Equal(".A001$", Decode(images.Single()));
             Assert.Equal(file, Settings["Sys_RTF_Path"]);
             Assert.StartsWith(@"{\rtf", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ThePageTakesNoTyping()
+        {
+            var m = Start();
+            string before = null, after = null;
+            Sheet(m, f =>
+            {
+                Answer("Yes");
+                Click(f, "tsmi_Click", "tsmi_Default");
+                before = Page(f).Text;
+                Page(f).SelectAll();
+                Typed(Page(f), 0x100, (int)Keys.Delete);                // WM_KEYDOWN
+                Typed(Page(f), 0x102, 'x');                             // WM_CHAR
+                after = Page(f).Text;
+            });
+            Assert.Contains(" Default", before);
+            Assert.Equal(before, after);
+        }
+
+        // ---- the older lines' entries and references
+
+        [Fact]
+        public void OlderLineQrModelsTakeAllEntriesInOneCodeWithOneAreaEntryBeforePlacesPast255()
+        {
+            var m = Start();
+            Type(m, "2D Imager");
+            MyParameter.M_EzU_Vers = "HM3-1.0";                         // a model that takes QR
+            byte[] table = Row3();
+            Choose(1, Match(table));
+            MyParameter.BarcodeSetTable[3, 310] ^= 1;                   // PDF417 on or off
+            MyParameter.BarcodeSetTable[3, 327] ^= 1;                   // QR (Micro) on or off
+            List<Bitmap> images = null;
+            Sheet(m, f => images = Images(Page(f)));
+            Assert.Equal(new[] { "{FF01" + "36" + (table[310] ^ 1).ToString("X2") + "47" + (table[327] ^ 1).ToString("X2") + "}" },
+                images.Select(Decode));
+        }
+
+        [Fact]
+        public void AMatchFileOfAnotherSizeIsRefusedAndAnUnchangedTableDrawsNothing()
+        {
+            var m = Start();
+            Type(m, "General");
+            var texts = new List<string>();
+            Action note = () => On("MessageBoxForm", f => { texts.Add(F<string>(f, "msgbox_text")); f.Close(); });
+            string page = null;
+            Choose(1, Match(new byte[100]));
+            note();
+            Sheet(m, f => page = Page(f).Text);
+            Assert.Equal("", page);
+            Choose(1, Match(Row3()));
+            note();
+            Sheet(m, f => page = Page(f).Text);
+            Assert.Equal(new[] { MyParameter.LanguageCollectStr[219], MyParameter.LanguageCollectStr[215] }, texts);
         }
     }
 }
