@@ -19,11 +19,11 @@ namespace Tests
     /// </summary>
     public class BrideToCloningSheetTests : BrideToSession
     {
-        static readonly string Folder = Path.Combine(Path.GetTempPath(), "brideto-cloning-sheet");
+        // Files right in the temp folder: Mono's file dialogs start in the last folder used, which must stay.
+        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "brideto-cloning-" + name);
 
         public BrideToCloningSheetTests()
         {
-            Directory.CreateDirectory(Folder);
             MyParameter.ScannerNumbers_Tab = 0;
             MyParameter.bRunType = 0;
         }
@@ -31,7 +31,7 @@ namespace Tests
         public override void Dispose()
         {
             base.Dispose();
-            Directory.Delete(Folder, true);
+            foreach (string name in new[] { "reference.zalrivo", "sheet.rtf" }) File.Delete(Temp(name));
             MyParameter.ScannerNumbers_Tab = 0;
             MyParameter.CheckTableState = 0;
         }
@@ -64,7 +64,7 @@ namespace Tests
 
         static string Match(byte[] table)
         {
-            string path = Path.Combine(Folder, "reference.zalrivo");
+            string path = Temp("reference.zalrivo");
             File.WriteAllBytes(path, table);
             return path;
         }
@@ -150,8 +150,8 @@ namespace Tests
         public void DefaultDrawsTheFactoryDefaultSaveAndLoadKeepThePageAndHomeCloses()
         {
             var m = Start();
-            string file = Path.Combine(Folder, "sheet.rtf");
-            Settings["Sys_RTF_Path"] = Path.Combine(Folder, "earlier.rtf");  // Mono's dialog starts in its folder
+            string file = Temp("sheet.rtf");
+            Settings["Sys_RTF_Path"] = Temp("earlier.rtf");             // Mono's dialog starts in its folder
             string saved = null, loaded = null;
             List<Bitmap> images = null;
             bool closed = false;

@@ -51,10 +51,13 @@ namespace RichTextBoxPrintCtrl
             Controls.Add(Box);
             int Start = SelectionStart;
             Select(Pos + 1, 0);
-            while (GetPositionFromCharIndex(Pos + (int)Box.Tag).Y - GetPositionFromCharIndex(Pos).Y < Img.Height)
+            for (int Moved = 0; Moved < Img.Height; )
             {
                 Box.Tag = (int)Box.Tag + 1;
                 SelectedText = "\n";
+                Moved = GetPositionFromCharIndex(Pos + (int)Box.Tag).Y - GetPositionFromCharIndex(Pos).Y;
+                // A page not laid out (never shown) puts every line at the same place: the font's lines count then.
+                if (Moved == 0 && (int)Box.Tag > 1) Moved = (int)Box.Tag * Font.Height;
             }
             Select(Start < Pos + 1 ? Start : Start + (int)Box.Tag, 0);
             ShowPictures();
