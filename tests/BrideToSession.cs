@@ -127,6 +127,16 @@ namespace Tests
             return m;
         }
 
+        /// <summary>BrideTo started on a scanner's port; the connect dialog's save starts the read.</summary>
+        protected Main_ZALRIVO StartConnected(string port)
+        {
+            Settings["Sys_rInterface"] = (byte)0;
+            Settings["Sys_rCommPort"] = port;
+            Settings["Sys_rDelayRS232"] = 2;
+            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+            return Start();
+        }
+
         protected static TreeView Tree(Main_ZALRIVO m) => F<TreeView>(m, "treeView1");
         protected static ListView List(Main_ZALRIVO m) => F<ListView>(m, "listView1");
         protected static string Prompt(Main_ZALRIVO m) => F<TextBox>(m, "txt_Prompt").Text;

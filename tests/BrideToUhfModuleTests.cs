@@ -35,16 +35,6 @@ namespace Tests
             MyParameter.Is_Run_UHF = false;
         }
 
-        /// <summary>BrideTo started on the stand-in's port; the connect dialog's save starts the read.</summary>
-        Main_ZALRIVO StartConnected()
-        {
-            Settings["Sys_rInterface"] = (byte)0;
-            Settings["Sys_rCommPort"] = device.Port;
-            Settings["Sys_rDelayRS232"] = 2;
-            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
-            return Start();
-        }
-
         void Retrieve(Main_ZALRIVO m)
         {
             Answer("Yes");
@@ -72,7 +62,7 @@ namespace Tests
         [Fact]
         public void RetrieveReadsTheUhfPageAndUpdateWritesWhatWasEdited()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Assert.True(MyParameter.Is_Run_UHF);
             Select(m, "UHF Settings");
             Assert.Equal("UHF-AP 1.00", Value(m, "UHF F/W VER1"));
@@ -98,7 +88,7 @@ namespace Tests
         [Fact]
         public void PowerAndMetadataDialogsEditWhatUpdateWrites()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Select(m, "UHF Settings/RF Settings");
             Ok("Set_WinPointer", "btn_OK", f =>
             {
@@ -135,7 +125,7 @@ namespace Tests
         [Fact]
         public void ChannelPlanClockAndDefaultsAreSetOnTheReader()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Select(m, "UHF Settings/RF Settings");
             bool[] shown = null;
             Ok("Set_AntennasChannel", "btn_OK", f =>
@@ -184,7 +174,7 @@ namespace Tests
         [Fact]
         public void SaveWritesTheUhfLinesAndLoadReadsThemBackUnchanged()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             string cmds = Path.Combine(Path.GetTempPath(), "uhf-" + Process.GetCurrentProcess().Id + ".cmds");
             // The reader's channels, and filter data of five digits, in the values read.
             Table[1, 80] = 1;
@@ -218,7 +208,7 @@ namespace Tests
         [Fact]
         public void WorkplaceStartsUhfTagApOnTheScannersPort()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             var before = Process.GetProcesses().Select(p => p.Id).ToList();
             On("Workplace", w => Call(w, "Run_Workplace_ItemEnter", F<ListView>(w, "listView1").Items[7]));
             Click(m, "tsmi_Workplace_Click", "tsmi_Workplace");

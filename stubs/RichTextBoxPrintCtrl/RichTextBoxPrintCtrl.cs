@@ -162,11 +162,13 @@ namespace RichTextBoxPrintCtrl
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
             Graphics G = e.Graphics;
-            RectangleF Area = e.MarginBounds;
-            // The page is in hundredths of an inch, tab stops every half inch.
+            // Drawn in points (the margins come in hundredths of an inch): Mono's libgdiplus places
+            // printed text in points whatever the page unit. Tab stops every half inch.
+            G.PageUnit = GraphicsUnit.Point;
+            RectangleF Area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             StringFormat Format = new StringFormat(StringFormat.GenericTypographic);
             Format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
-            Format.SetTabStops(0, new float[] { 50 });
+            Format.SetTabStops(0, new float[] { 36 });
             string Page = Text;
             List<int> Found = Marks(-1);
             int Start = SelectionStart, Length = SelectionLength, Pos = charFrom;
@@ -221,12 +223,12 @@ namespace RichTextBoxPrintCtrl
             return Pos;
         }
 
-        /// <summary>The image's size in hundredths of an inch, as its resolution gives it.</summary>
+        /// <summary>The image's size in points, as its resolution gives it.</summary>
         private static SizeF ImageSize(Image Img)
         {
             // An image made in memory has none (0): screen pixels.
             float Dpi = Img.HorizontalResolution > 0 ? Img.HorizontalResolution : 96;
-            return new SizeF(Img.Width * 100 / Dpi, Img.Height * 100 / Dpi);
+            return new SizeF(Img.Width * 72 / Dpi, Img.Height * 72 / Dpi);
         }
     }
 }
