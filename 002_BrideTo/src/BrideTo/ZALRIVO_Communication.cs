@@ -117,8 +117,7 @@ namespace BrideTo
                 else
                 {
                     RS232.SetDelay = Settings.Default.Sys_rDelayRS232;
-                    LinkOpen = OpenPort(Settings.Default.Sys_rBaudrate, Settings.Default.Sys_rParity,
-                        Settings.Default.Sys_rDataBit + 7, Settings.Default.Sys_rStopBit + 1);
+                    LinkOpen = OpenSavedPort();
                 }
             }
             // UsbKbLib.dll or Ps2KbLib.dll is not on this machine.
@@ -126,15 +125,16 @@ namespace BrideTo
             return LinkOpen ? (byte)0 : (byte)1;
         }
 
-        private static bool OpenPort(int Baudrate, string Parity, int DataBit, int StopBit)
+        /// <summary>Opens the port with the Communication dialog's saved settings, as TestScan reads them.</summary>
+        private static bool OpenSavedPort()
         {
-            Parity P = System.IO.Ports.Parity.None;
-            if (Parity == "Even") P = System.IO.Ports.Parity.Even;
-            else if (Parity == "Odd") P = System.IO.Ports.Parity.Odd;
-            else if (Parity == "Space") P = System.IO.Ports.Parity.Space;
-            else if (Parity == "Mark") P = System.IO.Ports.Parity.Mark;
-            return RS232.Open(Settings.Default.Sys_rCommPort, Baudrate, P, DataBit,
-                StopBit == 1 ? StopBits.One : StopBits.Two) > 0;
+            return OpenPort(Settings.Default.Sys_rBaudrate, TestScan.F_ParityState(Settings.Default.Sys_rParity),
+                Settings.Default.Sys_rDataBit + 7, TestScan.F_StopBits(Settings.Default.Sys_rStopBit + 1));
+        }
+
+        private static bool OpenPort(int Baudrate, Parity PortParity, int DataBit, StopBits PortStopBits)
+        {
+            return RS232.Open(Settings.Default.Sys_rCommPort, Baudrate, PortParity, DataBit, PortStopBits) > 0;
         }
 
         private void Close(bool End)
@@ -217,9 +217,8 @@ namespace BrideTo
             if (File.Length < 1024) return 6;
             RS232.SetDelay = Settings.Default.Sys_rDelayRS232;
             if (Fixed)
-                return OpenPort(115200, "None", 8, 1) ? (byte)0 : (byte)1;
-            return OpenPort(Settings.Default.Sys_rBaudrate, Settings.Default.Sys_rParity, Settings.Default.Sys_rDataBit + 7,
-                Settings.Default.Sys_rStopBit + 1) ? (byte)0 : (byte)1;
+                return OpenPort(115200, Parity.None, 8, StopBits.One) ? (byte)0 : (byte)1;
+            return OpenSavedPort() ? (byte)0 : (byte)1;
         }
 
         /// <summary>

@@ -359,7 +359,7 @@ namespace BrideTo
             }
         }
 
-        private static Parity F_ParityState(string Mode)
+        internal static Parity F_ParityState(string Mode)
         {
             if (Mode == "Even")
             {
@@ -381,7 +381,7 @@ namespace BrideTo
             return Parity.None;
         }
 
-        private static StopBits F_StopBits(int Mode)
+        internal static StopBits F_StopBits(int Mode)
         {
             if (Mode == 1)
             {
