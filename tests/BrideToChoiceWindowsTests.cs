@@ -25,22 +25,6 @@ namespace Tests
             return path;
         }
 
-        /// <summary>The text of the next message box goes to texts.</summary>
-        void Note(System.Collections.Generic.List<string> texts) => On("MessageBoxForm", f =>
-        {
-            texts.Add(F<string>(f, "msgbox_text"));
-            f.Close();
-        });
-
-        static string L(int i) => MyParameter.LanguageCollectStr[i];
-
-        /// <summary>The serial link to port, as the Communication dialog saves it.</summary>
-        static void Link(string port)
-        {
-            Settings["Sys_rInterface"] = (byte)0;
-            Settings["Sys_rCommPort"] = port;
-            Settings["Sys_rDelayRS232"] = 2;
-        }
 
         // ---- the jobs
 

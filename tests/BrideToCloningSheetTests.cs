@@ -76,11 +76,7 @@ namespace Tests
         {
             using (var device = new Device("ScannerStandIn.exe"))
             {
-                Settings["Sys_rInterface"] = (byte)0;
-                Settings["Sys_rCommPort"] = device.Port;
-                Settings["Sys_rDelayRS232"] = 2;
-                On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
-                var m = Start();
+                var m = StartConnected(device.Port);
                 OBJ_Parameter.MG_XXX[3, 0] = (byte)(OBJ_Parameter.MG_XXX[3, 0] == 1 ? 3 : 1);
                 MyParameter.ScannerNumbers_Tab = tab;
                 Sheet(m, act);

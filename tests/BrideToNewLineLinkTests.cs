@@ -30,25 +30,6 @@ namespace Tests
             device.Dispose();
         }
 
-        /// <summary>The link settings as the Communication dialog saves them.</summary>
-        static void Link(string port)
-        {
-            Settings["Sys_rInterface"] = (byte)0;
-            Settings["Sys_rCommPort"] = port;
-            Settings["Sys_rDelayRS232"] = 2;
-        }
-
-        /// <summary>The next Communication dialog is saved as it stands.</summary>
-        void SaveLink() => On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
-
-        /// <summary>Starts BrideTo connected to the stand-in scanner: the start-up read.</summary>
-        Main_ZALRIVO StartConnected()
-        {
-            Link(device.Port);
-            SaveLink();
-            return Start();
-        }
-
         void Read(Main_ZALRIVO m)
         {
             Answer("Yes");
@@ -87,7 +68,7 @@ namespace Tests
         [Fact]
         public void StartUpReadsAScannerIntoTheTreeAndListOrSaysThereIsNone()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Assert.True(seen.SequenceEqual(new[] { "Communication", "MessageBoxForm" }), "seen " + string.Join(", ", seen) + "; status: " + F<ToolStripStatusLabel>(m, "tssl_LineMessage").Text);
             Assert.Equal("BrideTo (Connected)", m.Text);
             Assert.False(F<ToolStripComboBox>(m, "tscb_MachineType").Enabled);
@@ -131,7 +112,7 @@ namespace Tests
         [Fact]
         public void UpdateWritesTheEditedValuesAndAReadReturnsThem()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Select(m, "Usualness/Reading Opteration");
             Edit(m, "Reading Mode");
             string mode = MyParameter.ObjComboBox.Items.Cast<string>().First(i => !i.Contains("Toggle"));
@@ -189,7 +170,7 @@ namespace Tests
         [Fact]
         public void ResetTakesTheScannersDefaultsLocallyOrResetsTheScanner()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Select(m, "Usualness/Reading Opteration");
             Assert.True(Flagged(m, "Reading Mode"));
             Choose(1);                                   // the defaults, as the scanner reported them
@@ -208,7 +189,7 @@ namespace Tests
         [Fact]
         public void SaveWritesACmdsFileThatLoadsBack()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             string cmds = Temp("a.cmds");
             try
             {

@@ -42,26 +42,16 @@ namespace Tests
         void Plug(params string[] args)
         {
             device = new Device("OlderScannerStandIn.exe", new[] { Folder }.Concat(args).ToArray());
-            Settings["Sys_rInterface"] = (byte)0;
-            Settings["Sys_rCommPort"] = device.Port;
-            Settings["Sys_rDelayRS232"] = 2;
+            Link(device.Port);
         }
 
         /// <summary>Starts BrideTo on the older line; the connect dialog asks for the start-up read.</summary>
         Main_ZALRIVO StartConnected()
         {
-            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+            SaveLink();
             return Start();
         }
 
-        /// <summary>The text of the next message box goes to texts.</summary>
-        void Note(System.Collections.Generic.List<string> texts) => On("MessageBoxForm", f =>
-        {
-            texts.Add(F<string>(f, "msgbox_text"));
-            f.Close();
-        });
-
-        static string L(int i) => MyParameter.LanguageCollectStr[i];
 
         static byte[] Row(int row, int length = 512) =>
             Enumerable.Range(0, length).Select(i => MyParameter.BarcodeSetTable[row, i]).ToArray();
@@ -339,7 +329,7 @@ namespace Tests
         {
             Plug("XXX.XXX", "10");
             var said = new System.Collections.Generic.List<string>();
-            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+            SaveLink();
             Note(said);
             var m = Start();
             Assert.Equal(new[] { " " + L(223) }, said);

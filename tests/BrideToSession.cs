@@ -127,15 +127,33 @@ namespace Tests
             return m;
         }
 
-        /// <summary>BrideTo started on a scanner's port; the connect dialog's save starts the read.</summary>
-        protected Main_ZALRIVO StartConnected(string port)
+        /// <summary>The serial link to port, as the Communication dialog saves it.</summary>
+        protected static void Link(string port)
         {
             Settings["Sys_rInterface"] = (byte)0;
             Settings["Sys_rCommPort"] = port;
             Settings["Sys_rDelayRS232"] = 2;
-            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+        }
+
+        /// <summary>The next Communication dialog is saved as it stands.</summary>
+        protected void SaveLink() => On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
+
+        /// <summary>BrideTo started on a scanner's port; the connect dialog's save starts the read.</summary>
+        protected Main_ZALRIVO StartConnected(string port)
+        {
+            Link(port);
+            SaveLink();
             return Start();
         }
+
+        /// <summary>The text of the next message box goes to texts.</summary>
+        protected void Note(List<string> texts) => On("MessageBoxForm", f =>
+        {
+            texts.Add(F<string>(f, "msgbox_text"));
+            f.Close();
+        });
+
+        protected static string L(int i) => MyParameter.LanguageCollectStr[i];
 
         protected static TreeView Tree(Main_ZALRIVO m) => F<TreeView>(m, "treeView1");
         protected static ListView List(Main_ZALRIVO m) => F<ListView>(m, "listView1");

@@ -35,21 +35,6 @@ namespace Tests
             MyParameter.CheckTableState = 0;
         }
 
-        static void Link(string port)
-        {
-            Settings["Sys_rInterface"] = (byte)0;
-            Settings["Sys_rCommPort"] = port;
-            Settings["Sys_rDelayRS232"] = 2;
-        }
-
-        /// <summary>Starts BrideTo connected to the stand-in: the start-up read takes the groups.</summary>
-        Main_ZALRIVO StartConnected()
-        {
-            Link(device.Port);
-            On("Communication", f => Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit"));
-            return Start();
-        }
-
         static ListBox Entry(int entry) => MyParameter.Obj_ListBox[entry] ?? (MyParameter.Obj_ListBox[entry] = new ListBox());
         static string[] Items(int entry) => MyParameter.Obj_ListBox[entry].Items.Cast<object>().Select(o => o.ToString()).ToArray();
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "sqr-" + Process.GetCurrentProcess().Id + "-" + name);
@@ -76,7 +61,7 @@ namespace Tests
         [Fact]
         public void EditFormatKeepsTheEditedGroupAndMarksTheSettings()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             Assert.True(MyParameter.Is_SwissQR);
             Select(m, MyParameter.LanguageCollectStr[35]);
             On("EditQR_Format", f =>
@@ -114,7 +99,7 @@ namespace Tests
         [Fact]
         public void UpdateWritesTheGroupsAndRetrieveReadsThemBack()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             SetGroups();
             OBJ_Parameter.SQR_XXX[3, 0, 1] = (byte)'4';                     // Use Group 4
             OBJ_Parameter.SQR_XXX[3, 7, 0] = (byte)'/';                     // replace '/' with '-'
@@ -137,7 +122,7 @@ namespace Tests
         [Fact]
         public void ExitSavesTheTfcBesideTheSettingsFileLoadReadsItAndTheEditorIsReleased()
         {
-            var m = StartConnected();
+            var m = StartConnected(device.Port);
             SetGroups();
             string cmds = Temp("a.cmds"), tfc = Temp("a.tfc");
             try
