@@ -66,13 +66,17 @@ namespace Tests
         [Fact]
         public void PrintWritesTheSettingsListing()
         {
-            var m = Start();
-            PrintIn(F<PrintDialog>(m, "printDialog1"));
-            string pdf = Printed(() => Click(m, "tsmi_Print_Click", "tsmi_Print"));
-            string[] listing = F<TextBox>(m, "ObjText").Lines;
-            Assert.Equal(Lines(string.Join("\n", listing)), Lines(Tool("pdftotext", "-layout \"" + pdf + "\" -")));
-            Assert.Equal((listing.Length + 60) / 61, Pages(pdf));
-            File.Delete(pdf);
+            using (var device = new Device("ScannerStandIn.exe"))
+            {
+                var m = StartConnected(device.Port);
+                PrintIn(F<PrintDialog>(m, "printDialog1"));
+                string pdf = Printed(() => Click(m, "tsmi_Print_Click", "tsmi_Print"));
+                string[] listing = F<TextBox>(m, "ObjText").Lines;
+                Assert.True(listing.Length > 61);                     // more than a page: every page's last lines too
+                Assert.Equal(Lines(string.Join("\n", listing)), Lines(Tool("pdftotext", "-layout \"" + pdf + "\" -")));
+                Assert.Equal((listing.Length + 60) / 61, Pages(pdf));
+                File.Delete(pdf);
+            }
         }
 
         [Fact]

@@ -2334,9 +2334,10 @@ namespace BrideTo {
             float LineY = 40;
             string MsgText = " ";
             int i = 0;
+            e.Graphics.PageUnit = GraphicsUnit.Point;   // in points (0.72 x hundredths of an inch): Mono's libgdiplus prints text in points whatever the unit
             for (; checkPrintCount < ObjText.Lines.Length; i++) {
                 MsgText = "          " + ObjText.Lines[checkPrintCount++];
-                LineY = 40 + (18 * i);
+                LineY = (40 + (18 * i)) * 0.72f;
                 e.Graphics.DrawString(MsgText, new Font("Tahoma", 9), 
                     Brushes.Black, 0, LineY);
                 if (i > 59) {
