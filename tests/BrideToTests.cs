@@ -130,8 +130,14 @@ namespace Tests
             Assert.Equal("Sys (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
             Assert.True(F<ToolStripMenuItem>(m, "tsmi_Definition").Checked);
 
-            Click(m, "tsmi_SetLanguage_Click", "tsmi_Japanese");         // no Japanese.txt
-            Assert.Equal("Sys (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
+            Click(m, "tsmi_SetLanguage_Click", "tsmi_Japanese");
+            Assert.Equal("システム (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
+            Assert.Equal("一般設定", Tree(m).Nodes[0].Text);
+            Assert.True(F<ToolStripMenuItem>(Start(), "tsmi_Japanese").Checked);
+
+            File.Delete(Definition);
+            Click(m, "tsmi_SetLanguage_Click", "tsmi_Definition");       // no Definition.txt
+            Assert.Equal("システム (&E)", F<ToolStripMenuItem>(m, "tsmi_System").Text);
             var next = Start();
             Assert.Equal((byte)0, Settings["Language"]);
             Assert.True(F<ToolStripMenuItem>(next, "tsmi_English").Checked);
