@@ -227,6 +227,9 @@ namespace Tests
             {
                 foreach (var (p, _) in started) { p.Kill(); p.WaitForExit(2000); }
             }
+            // UHF_TAG_AP on that port reads the tag behind the scanner's UHF module.
+            UhfTagApTests.WithOpen(device, f => Assert.Equal("<-: E2 00 00 17 22 09 01 33 00 00 00 01  (Success)",
+                UhfTagApTests.Run(f, UhfTagApTests.Mode("Read"), UhfTagApTests.Bank("EPC"), UhfTagApTests.Start(3), UhfTagApTests.Count(6))));
         }
 
         // ---- UHF_Function's rules

@@ -53,7 +53,7 @@ namespace Tests
         }
 
         /// <summary>As With, the port opened by Open, once the reader has answered the open frames.</summary>
-        static void WithOpen(Device d, Action<MainF01> body) => With(d, f =>
+        internal static void WithOpen(Device d, Action<MainF01> body) => With(d, f =>
         {
             Click(f, "TSB_OpenClose_Click");
             Assert.True(Pump(() => Log(f).Contains("(Success)")));
@@ -62,7 +62,7 @@ namespace Tests
         });
 
         /// <summary>Sets the mode, then the given controls (no password or filter unless given), clicks Start, returns what the log gains.</summary>
-        static string Run(MainF01 f, params (string control, object value)[] set)
+        internal static string Run(MainF01 f, params (string control, object value)[] set)
         {
             foreach (var (name, value) in new[] { ("TSCB_rMode", (object)""), ("CK_AccessPW", false), ("txt_AccessPW", ""), ("CB_FS_Type", "No filtering"), ("txt_F_Data", "") }.Concat(set))
             {
@@ -78,10 +78,10 @@ namespace Tests
             return Log(f).Substring(before).Trim();
         }
 
-        static (string, object) Mode(string m) => ("TSCB_rMode", m);
-        static (string, object) Bank(string b) => ("CB_Bank", b);
-        static (string, object) Start(int s) => ("NUD_Start", s);
-        static (string, object) Count(int n) => ("NUD_ReadBlock", n);
+        internal static (string, object) Mode(string m) => ("TSCB_rMode", m);
+        internal static (string, object) Bank(string b) => ("CB_Bank", b);
+        internal static (string, object) Start(int s) => ("NUD_Start", s);
+        internal static (string, object) Count(int n) => ("NUD_ReadBlock", n);
         static (string, object) Data(string d) => ("txt_WriteData", d);
         static (string, object)[] Password(string pw) => new[] { ("CK_AccessPW", (object)true), ("txt_AccessPW", pw) };
         static (string, object)[] Filter(string bank, int pointer, string data, bool match = true) =>

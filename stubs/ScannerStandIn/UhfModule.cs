@@ -12,6 +12,8 @@
 //   tag baud rate and 40 04 power-on application (read and write), 40 9B Gen2 value, 40 91
 //   antenna powers, 40 97 region (its whole channel plan comes with it), 40 95 channels, 40 AA
 //   the reader's starting values; replied in the same wrapping.
+// Every other frame goes to UhfReaderStandIn's simulated Gen2 tag: UHF_TAG_AP's on BrideTo's port
+// (91 at open, 28 Read, 2D Write, 25 Lock, 26 Kill; its E0 00 02 / 00 03 are acknowledged above).
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -106,7 +108,7 @@ namespace ScannerStandIn
                 return UhfReaderStandIn.Reply(cmd, 0, reader[cmd == 0x67 ? 0x97 : 0x95]);
             if (cmd == 0xAA && d.Length >= 16 && d.Take(10).SequenceEqual(Wrap) && d[10] == 0xAA && d[11] == 0x40)
                 return Wrapped(d[12], d[13] == 1, d.Skip(14).Take(d.Length - 16).ToArray());
-            return UhfReaderStandIn.Reply(cmd, 0x0101);
+            return UhfReaderStandIn.Answer(cmd, d);
         }
 
         // A wrapped order: op, write or read, its data (sum and BB left off).

@@ -7,6 +7,7 @@
 // on the tag. Statuses, as MainF01 names them: 00 00 Success, 04 00 TAG not found (killed, or the
 // filter selects no tag), 04 24 locked, 04 0A wrong access password, 04 0C kill password wrong or
 // zero, 04 20 past the bank's end, 01 00 data length, 01 05 parameters, 01 01 unknown command.
+// ScannerStandIn compiles this file in: its UHF module answers with the same tag.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -133,7 +134,7 @@ static class UhfReaderStandIn
     // Locked: not writable (nor readable, for a password) unless secured, never when also permalocked.
     static bool Locked(int area, bool secured) => (LockBits >> 2 * area & 2) != 0 && ((LockBits >> 2 * area & 1) != 0 || !secured);
 
-    static byte[] Answer(byte cmd, byte[] d)
+    internal static byte[] Answer(byte cmd, byte[] d)
     {
         try
         {
