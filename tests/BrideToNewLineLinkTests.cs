@@ -286,7 +286,8 @@ namespace Tests
         /// <summary>
         /// Reads go to the working row, defaults to row 0, ranges to the range texts and the
         /// numeric ends in the field's coding; each item brought is marked present, field by field.
-        /// Counted text is taken by its count, even with ',' and ';' in it; unknown items are passed.
+        /// Counted text is taken by its count, even with ',' and ';' in it, and a shorter text or byte
+        /// string leaves nothing of the one before it; unknown items are passed.
         /// </summary>
         [Fact]
         public void GroupRowsFillTheirTablesFieldByField()
@@ -297,6 +298,11 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 1, 1, 0 }, new[] { OBJ_Parameter.MR_XXX[4, 17], OBJ_Parameter.MR_XXX[4, 14], OBJ_Parameter.MR_XXX[4, 0], OBJ_Parameter.MR_XXX[4, 18] });
             Assert.Equal(0, Take("{MRA00*01,2}"));
             Assert.Equal(new byte[] { 3, 2 }, new[] { OBJ_Parameter.MR_XXX[3, 0], OBJ_Parameter.MR_XXX[0, 0] });
+            Assert.Equal(0, Take("{MRA00R13,3,#41#42#43}"));
+            Assert.Equal(0, Take("{MRA00R04,1,2,No;13,1,G}"));
+            byte[] Bytes(int from, int count) => Enumerable.Range(from, count).Select(i => OBJ_Parameter.MR_XXX[3, i]).ToArray();
+            Assert.Equal(new byte[] { 2, (byte)'N', (byte)'o', 0, 0, 0, 0, 0, 0, 0, 0 }, Bytes(4, 11));
+            Assert.Equal(new byte[] { 1, (byte)'G', 0, 0 }, Bytes(24, 4));
 
             Assert.Equal(0, Take("{MGA00?01,1:4:5;02,1~11,1~5,1~2,1~2;06,16,#20~#7E;22,0~3}"));
             Assert.Equal(new[] { "1:4:5", "1~5", "16", "#20~#7E", "0~3" }, new[] { 0, 2, 12, 13, 132 }.Select(i => OBJ_Parameter.Range_MG_XXX[i]));

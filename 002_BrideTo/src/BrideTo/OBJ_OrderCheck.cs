@@ -291,6 +291,8 @@ namespace BrideTo
             int Row = Act == 'R' ? 3 : 0;
             int Count = Counted(Kind) ? Byte('n', Token()) : 0;
             if (Count < 0 || Count > Len) return false;
+            // A shorter text leaves no bytes of the one before it.
+            if (Counted(Kind)) for (k = 1; k <= Len; k++) Set(Row, i + k, 0);
             if (Kind == 's')
             {
                 // Plain text is taken by its count, so it may hold ',' and ';'.
