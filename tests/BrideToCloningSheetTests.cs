@@ -95,6 +95,7 @@ namespace Tests
                 orders = F<string>(f, "TextClone");
             });
             Assert.StartsWith("{MGA00W01," + OBJ_Parameter.MG_XXX[3, 0] + ";", orders);
+            Assert.Contains(";09,8,2,#20,2,23;", orders);               // the stand-in's memory format, time format 2 kept
             Assert.True(images.Count > 1);                              // pieces of some 600 characters, each ending with an order
             Assert.Equal(orders, string.Concat(images.Select(Decode)));
             Assert.Contains("   Interface : ", text);

@@ -369,7 +369,7 @@ namespace BrideTo
                 if (bits[8])
                 {
                     str_1 = OBJ_Parameter.MG_XXX[3, 39] + ",";  //                  MG_X09_1_DateInsert,
-                    str_1 += MyParameter.ByteString(OBJ_Parameter.MG_XXX[3, 40]) + ",";    //        MG_X09_2_TimeInsert,
+                    str_1 += OBJ_Parameter.MG_XXX[3, 40] + ",";    //        MG_X09_2_TimeInsert,
                     // The separator is always written as '#' plus two uppercase hex digits. For
                     // example, 44 becomes "#2C", and 9 becomes "#09".
                     str_1 += "#" + Convert.ToString(OBJ_Parameter.MG_XXX[3, 41], 16).PadLeft(2, '0').ToUpper() + ","; //    MG_X09_3_Separator

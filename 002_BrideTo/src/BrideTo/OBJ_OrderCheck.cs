@@ -27,7 +27,7 @@ namespace BrideTo
         /// given length, b that many "#hh" bytes; s, X and e a count followed by at most the given
         /// number of bytes: s as plain text, X as "#hh" bytes, e as the preamble's code-page forms.
         /// </summary>
-        const string MG_Items = "01 0n|02 1n 2c 3c 4c|03 5c|04 6c|05 7n 8c 9c 10c 11c|06 12s16|07 29c|08 30s8|09 39n 40c 41h 42s7|10 50c|11 51c|12 52c|13 53c|14 54c|15 55e32|16 88e32|17 121e4|18 126n 127n|19 128c|20 129c|21 130n|22 131c 132c|23 133c|30 135n 136n";
+        const string MG_Items = "01 0n|02 1n 2c 3c 4c|03 5c|04 6c|05 7n 8c 9c 10c 11c|06 12s16|07 29c|08 30s8|09 39n 40n 41h 42s7|10 50c|11 51c|12 52c|13 53c|14 54c|15 55e32|16 88e32|17 121e4|18 126n 127n|19 128c|20 129c|21 130n|22 131c 132c|23 133c|30 135n 136n";
         const string MR_Items = "01 0n|02 1n|03 2c|04 3c 4s10|05 15n|06 16c|07 17n 18c|08 19n|09 20n|10 21c|11 22c|12 23c|13 24X10|14 35X10|15 46c|16 47c|17 48c|18 49X10|19 60X10|20 71c|21 72c|22 73c|23 74n|24 75c|25 76c 77c 78c 79c|26 80c|27 81c|28 82n 83n 84n 85n";
         const string MT_Items = "01 0c|02 1c|03 2n|04 3c|05 4c|06 5c|07 6n 7n|08 8n|09 9x|10 11c|11 12c|12 13c|13 14t12|14 26c|15 27c|16 28n|17 29c|18 30c|19 31c|20 32s10|21 43c|22 44c|23 45c 46n|24 47c|25 48c|26 49c";
         const string MH_Items = "01 0c|02 1c|03 2c 3c 4c 5c|04 6c 7c|05 8c 9c 10c|06 11w 13w|07 15c|08 16c|09 17n 18n|10 19h|11 20c 21c|13 22c 23c 24c 25c|14 26c|15 27c|32 28c";
