@@ -338,7 +338,7 @@ namespace Tests
             Assert.Equal(1, MyParameter.BarcodeSetTable[1, 140]);
         }
 
-        /// <summary>A scanner that gives no version to "{MVERRR}" is linked by "bin"; the version stays.</summary>
+        /// <summary>A scanner that gives no version to "{MVERRR}" is linked by "bin"; the version stays, the machine type stays selectable.</summary>
         [Fact]
         public void AScannerWithoutVersionIsLinkedByBin()
         {
@@ -348,6 +348,7 @@ namespace Tests
             Assert.Equal("BrideTo (Connected)", m.Text);
             Assert.Equal(1, MyParameter.BarcodeSetTable[1, 140]);
             Assert.Equal("        ", MyParameter.M_EzU_Vers);
+            Assert.True(F<ToolStripComboBox>(m, "tscb_MachineType").Enabled);
         }
 
         /// <summary>

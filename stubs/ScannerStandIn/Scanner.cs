@@ -28,13 +28,13 @@ namespace ScannerStandIn
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
         bool restored;
         // The version {M VERR} answers with when the stand-in's second argument names one (such
-        // as "MT8205Q-1.0", a Swiss-QR scanner); else OrderCheck's.
+        // as "MT8205Q-1.0", a Swiss-QR scanner); else OrderCheck's read reply: {M DEFW} keeps it.
         readonly string version = Environment.GetCommandLineArgs().Length > 2 ? Environment.GetCommandLineArgs()[2] : null;
 
         /// <summary>The reply to one order, "" for none; {M ALL...} gives its header and rows.</summary>
         public string Answer(string order)
         {
-            if (order == "{M VERR}" && version != null) return "{M VERR" + version + "}";
+            if (order == "{M VERR}") return "{M VERR" + (version ?? Fixed("M VER", 'R', "")) + "}";
             if (order.StartsWith("{MEQ0") && order.Length >= 8) return SwissQr(order);
             string reply;
             try { reply = OrderCheck.Command(order); }

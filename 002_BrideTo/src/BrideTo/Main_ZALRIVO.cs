@@ -2568,7 +2568,7 @@ namespace BrideTo {
                     MyParameter.LanguageCollectStr[27]);
                 // A known version locks the machine type to the connected scanner. Without one,
                 // the type stays selectable.
-                if (MyParameter.M_EzU_Vers.Length > 0)
+                if (MyParameter.M_EzU_Vers.Trim().Length > 0)
                     tscb_MachineType.Enabled = false;
                 else
                 {
@@ -2711,7 +2711,7 @@ namespace BrideTo {
                 } else
                     MessageBox.Show(MyParameter.LanguageCollectStr[192],
                             MyParameter.LanguageCollectStr[26]);
-                if (MyParameter.M_EzU_Vers.Length > 0)
+                if (MyParameter.M_EzU_Vers.Trim().Length > 0)
                     tscb_MachineType.Enabled = false;
                 else
                 {
