@@ -1,4 +1,3 @@
-// [cloning-sheet] the older lines' clone comparison and its barcode entries.
 using System;
 using System.Windows.Forms;
 using BrideTo.Properties;
