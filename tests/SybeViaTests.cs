@@ -226,6 +226,30 @@ namespace Tests
         }
 
         [Fact]
+        public void WindowAnswersWhileTheMonitorScrollsWithReplies()
+        {
+            using (var scanner = new Device("ScannerStandIn.exe"))
+                UiThread.Watch(watch =>
+                {
+                    var f = new Main_F1();
+                    try
+                    {
+                        f.Show();
+                        watch(f);
+                        Open(f, scanner.Port);
+                        Pump(() => Field<ToolStripItem>(f, "TSB_OpenStop").Text == "Stop");
+                        for (int i = 1; i <= 40; i++)
+                        {
+                            Enter(f, "{MG001R}");
+                            Pump(() => Shown(f).Split('\n').Count(l => l == "{MG001R5}\r") == i);
+                        }
+                        Assert.True(Field<RichTextBox>(f, "RTB_Show").GetPositionFromCharIndex(0).Y < -500);
+                    }
+                    finally { f.Close(); }
+                });
+        }
+
+        [Fact]
         public void CommandDialogBuildsTheOrderAndSendsIt()
         {
             using (var scanner = new Device("ScannerStandIn.exe"))

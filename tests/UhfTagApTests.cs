@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -165,6 +164,19 @@ namespace Tests
                     Assert.Equal("<-: E2 80 11 60 20 00  (Success)", Run(f, new[] { Mode("Read"), Bank("TID"), Start(1), Count(3) }
                         .Concat(Password("00000000")).Concat(Filter("EPC", 9, "E2000017")).ToArray()));
                 });
+        }
+
+        [Fact]
+        public void WindowAnswersWhileTheLogScrollsWithReads()
+        {
+            using (var d = new Device("UhfReaderStandIn.exe"))
+                UiThread.Watch(watch => WithOpen(d, f =>
+                {
+                    watch(f);
+                    for (int i = 0; i < 30; i++)
+                        Assert.Equal("<-: E2 00 00 17  (Success)", Run(f, Mode("Read"), Bank("EPC"), Start(3), Count(2)));
+                    Assert.True(C<RichTextBox>(f, "RTB_Show").GetPositionFromCharIndex(0).Y < -200);
+                }));
         }
 
         [Fact]
@@ -346,38 +358,6 @@ namespace Tests
                     Assert.Equal("No filtering", C<ComboBox>(f, "CB_FS_Type").Text);
                     Assert.False(C<GroupBox>(f, "GB_Filter").Enabled);
                 });
-        }
-
-        /// <summary>Closes a top-level X window by its title as a window manager's close button does (WM_DELETE_WINDOW).</summary>
-        static class X11
-        {
-            const string Lib = "libX11.so.6";
-            [DllImport(Lib)] static extern IntPtr XOpenDisplay(IntPtr name);
-            [DllImport(Lib)] static extern IntPtr XDefaultRootWindow(IntPtr display);
-            [DllImport(Lib)] static extern int XQueryTree(IntPtr display, IntPtr w, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
-            [DllImport(Lib)] static extern int XFetchName(IntPtr display, IntPtr w, out IntPtr name);
-            [DllImport(Lib)] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
-            [DllImport(Lib)] static extern int XSendEvent(IntPtr display, IntPtr w, bool propagate, IntPtr mask, IntPtr[] xevent);
-            [DllImport(Lib)] static extern int XCloseDisplay(IntPtr display);
-
-            public static bool Close(string title)
-            {
-                IntPtr d = XOpenDisplay(IntPtr.Zero);
-                XQueryTree(d, XDefaultRootWindow(d), out _, out _, out IntPtr children, out int count);
-                bool found = false;
-                for (int i = 0; i < count && !found; i++)
-                {
-                    IntPtr w = Marshal.ReadIntPtr(children, i * IntPtr.Size);
-                    found = XFetchName(d, w, out IntPtr name) != 0 && Marshal.PtrToStringAnsi(name) == title;
-                    if (!found) continue;
-                    // XClientMessageEvent: type ClientMessage (33), serial, send_event, display, window, WM_PROTOCOLS, format 32, WM_DELETE_WINDOW
-                    var e = new IntPtr[24];
-                    e[0] = (IntPtr)33; e[4] = w; e[5] = XInternAtom(d, "WM_PROTOCOLS", false); e[6] = (IntPtr)32; e[7] = XInternAtom(d, "WM_DELETE_WINDOW", false);
-                    XSendEvent(d, w, false, IntPtr.Zero, e);
-                }
-                XCloseDisplay(d);
-                return found;
-            }
         }
     }
 }

@@ -272,7 +272,8 @@ namespace SybeVia {
                 ChkRun_T_State = 1;
 
                 while (ChkRun_T_State != 0) {
-                    Application.DoEvents();
+                    // A pause between polls: the window's events are the UI thread's to take.
+                    System.Threading.Thread.Sleep(1);
 
                     if (ChkRun_T_State == 2) {  // Open : Start Read UART
 
@@ -727,6 +728,8 @@ namespace SybeVia {
             this.TSTB_Order.BorderStyle             = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TSTB_Order.Name                    = "TSTB_Order";
             this.TSTB_Order.Size                    = new System.Drawing.Size(250, 26);
+            // Held at that width: Mono's tool strip lays its text box out as wide as the text in it.
+            this.TSTB_Order.TextBox.MinimumSize     = this.TSTB_Order.TextBox.MaximumSize = new System.Drawing.Size(250, 0);
             this.TSTB_Order.ToolTipText             = "Please Enter!";
             this.TSTB_Order.KeyPress                += new System.Windows.Forms.KeyPressEventHandler(this.TSTB_Order_KeyPress);
             // 

@@ -172,7 +172,7 @@ namespace UHF_TAG_AP
             // 
             this.TSCB_Port.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TSCB_Port.Name = "TSCB_Port";
-            this.TSCB_Port.Size = new System.Drawing.Size(80, 27);
+            this.TSCB_Port.Size = new System.Drawing.Size(150, 27);
             // 
             // TSB_RunD
             // 
@@ -656,7 +656,8 @@ namespace UHF_TAG_AP
                 ChkRun_T_State = 1;
                 while (ChkRun_T_State != 0)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    // A pause between polls: the window's events are the UI thread's to take.
+                    Thread.Sleep(1);
                     if ((serialPort1 != null) && (ChkRun_T_State == 2))
                     {
                         if ((serialPort1.BytesToRead > 0) && (serialPort1.IsOpen))

@@ -559,7 +559,6 @@ namespace BrideTo
                 ChkRun_T_State = 1;
                 while (ChkRun_T_State != 0)
                 {  
-                    Application.DoEvents();
                     if (ChkRun_T_State == 2)
                     {
                         ChkRun_T_State = 3;
