@@ -22,18 +22,10 @@ namespace Tests
         // Files right in the temp folder: Mono's file dialogs start in the last folder used, which must stay.
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "brideto-cloning-" + name);
 
-        public BrideToCloningSheetTests()
-        {
-            MyParameter.ScannerNumbers_Tab = 0;
-            MyParameter.bRunType = 0;
-        }
-
         public override void Dispose()
         {
             base.Dispose();
             foreach (string name in new[] { "reference.zalrivo", "sheet.rtf" }) File.Delete(Temp(name));
-            MyParameter.ScannerNumbers_Tab = 0;
-            MyParameter.CheckTableState = 0;
         }
 
         static PageControl Page(Form sheet) => F<PageControl>(sheet, "richTextBoxPrintCtrl1");

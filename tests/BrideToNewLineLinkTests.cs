@@ -17,13 +17,6 @@ namespace Tests
     {
         readonly Device device = new Device("ScannerStandIn.exe");
 
-        public BrideToNewLineLinkTests()
-        {
-            OBJ_Parameter.Clear_RunTMx();
-            OBJ_Parameter.RunCommandTotal = 0;
-            MyParameter.O_IsEuropeType = 0;
-        }
-
         public override void Dispose()
         {
             base.Dispose();

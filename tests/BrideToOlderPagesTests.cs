@@ -18,15 +18,11 @@ namespace Tests
         static readonly string[] OlderTypes = { "General", "SBR Laser", "Bi-color", "CCD", "Wireless", "Infrared", "2D Imager" };
         static readonly string File1 = Path.Combine(Paths.Run, "older-pages.zalrivo");
 
-        public BrideToOlderPagesTests() { File.Delete(File1); MyParameter.ScannerNumbers_Tab = 0; MyParameter.IsDT_MEQ = 0; }
+        public BrideToOlderPagesTests() { File.Delete(File1); }
         public override void Dispose()
         {
             base.Dispose();
             File.Delete(File1);
-            MyParameter.ScannerNumbers_Tab = 0;
-            MyParameter.IsDT_MEQ = 0;
-            MyParameter.CheckTableState = 0;
-            MyParameter.blSaveFile = false;
         }
 
         /// <summary>Picks the machine type in the type box, as the user does.</summary>

@@ -23,14 +23,6 @@ namespace Tests
             .Where(x => x.Success).Select(x => x.Groups[1].Value.Trim().Replace("${HOME}", Environment.GetEnvironmentVariable("HOME")))
             .Last();
 
-        public override void Dispose()
-        {
-            base.Dispose();
-            MyParameter.ScannerNumbers_Tab = 0;
-            MyParameter.bRunType = 0;
-            MyParameter.CheckTableState = 0;
-        }
-
         static string Tool(string name, string args)
         {
             var p = Process.Start(new ProcessStartInfo(name, args) { UseShellExecute = false, RedirectStandardOutput = true });

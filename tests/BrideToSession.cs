@@ -48,11 +48,15 @@ namespace Tests
             Environment.CurrentDirectory = Paths.Run;
             Settings.Reset();
             File.Delete(Definition);
-            // The tables as a new process has them: an earlier test may have read a scanner.
+            // The tables and flags as a new process has them: an earlier test may have read a scanner.
             foreach (Array t in typeof(OBJ_Parameter).GetFields().Where(f => f.FieldType.IsArray).Select(f => f.GetValue(null)))
                 Array.Clear(t, 0, t.Length);
+            OBJ_Parameter.RunCommandTotal = 0;
             MyParameter.TreeItemName = "";
             MyParameter.M_EzU_Vers = "";
+            MyParameter.ScannerNumbers_Tab = 0;
+            MyParameter.bRunType = MyParameter.CheckTableState = MyParameter.IsDT_MEQ = MyParameter.O_IsEuropeType = 0;
+            MyParameter.blSaveFile = MyParameter.Is_Run_UHF = MyParameter.Is_SwissQR = false;
             int dialogTicks = 0;
             timer.Tick += delegate
             {

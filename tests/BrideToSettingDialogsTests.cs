@@ -25,14 +25,6 @@ namespace Tests
             MyParameter.ProgramPlace = Paths.Run;
         }
 
-        public override void Dispose()
-        {
-            base.Dispose();
-            MyParameter.CheckTableState = 0;
-            MyParameter.O_IsEuropeType = 0;
-            MyParameter.Is_Run_UHF = false;
-        }
-
         /// <summary>BrideTo started; the list compares the working row with the scanner's read (row 1).</summary>
         private Main_ZALRIVO StartRead()
         {

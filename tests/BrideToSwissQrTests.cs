@@ -19,10 +19,7 @@ namespace Tests
 
         public BrideToSwissQrTests()
         {
-            OBJ_Parameter.Clear_RunTMx();
-            OBJ_Parameter.RunCommandTotal = 0;
             EditQR_Obj.ReleaseEdit();
-            MyParameter.blSaveFile = false;
             MyParameter.ProgramPlace = Paths.Run;
         }
 
@@ -31,8 +28,6 @@ namespace Tests
             base.Dispose();
             device.Dispose();
             EditQR_Obj.ReleaseEdit();
-            MyParameter.Is_SwissQR = false;
-            MyParameter.CheckTableState = 0;
         }
 
         static ListBox Entry(int entry) => MyParameter.Obj_ListBox[entry] ?? (MyParameter.Obj_ListBox[entry] = new ListBox());

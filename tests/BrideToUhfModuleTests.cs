@@ -24,7 +24,6 @@ namespace Tests
         public BrideToUhfModuleTests()
         {
             Array.Clear(Table, 0, Table.Length);
-            MyParameter.Is_Run_UHF = false;
             MyParameter.SendOrder = "";
         }
 
@@ -32,7 +31,6 @@ namespace Tests
         {
             base.Dispose();
             device.Dispose();
-            MyParameter.Is_Run_UHF = false;
         }
 
         void Retrieve(Main_ZALRIVO m)
