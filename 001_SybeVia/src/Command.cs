@@ -19,7 +19,7 @@ namespace SybeVia
 
         /// <summary>
         /// Maps a two-digit barcode ID back to a display name in the ID box format. Any ID not
-        /// listed returns an empty string, which leaves the box blank.
+        /// listed returns an empty string.
         /// </summary>
         private string ShowBarName(string Swap)
         {
@@ -106,9 +106,9 @@ namespace SybeVia
                 // the ID follows the action letter ("{MS001W01,1}" gives "01" at index 7). In an
                 // MSA command the ID comes before the action letter ("{MSA01W...}" gives "01" at
                 // index 4).
-                if (Txt_Parameter.Text.Substring(1, 3) == "MS0")
+                if (Txt_Parameter.Text.Substring(1, 3) == "MS0" && Txt_Parameter.Text.Length > 8 && ShowBarName(Txt_Parameter.Text.Substring(7, 2)) != "")
                     TSCB_BarID.Text = ShowBarName(Txt_Parameter.Text.Substring(7, 2));
-                else if (Txt_Parameter.Text.Substring(1, 3) == "MSA")
+                else if (Txt_Parameter.Text.Substring(1, 3) == "MSA" && ShowBarName(Txt_Parameter.Text.Substring(4, 2)) != "")
                     TSCB_BarID.Text = ShowBarName(Txt_Parameter.Text.Substring(4, 2));
                 // Only MS commands take a barcode type, so the ID box is enabled for them alone.
                 // This matches the rule in TSCB_TypeCode_TextChanged.
