@@ -288,7 +288,7 @@ namespace SybeVia {
                                 int MyRead_Length = MyParameter.HID_Read(My_Data);
                                 if (MyRead_Length > 0) {
                                     Array.Resize(ref My_Data, MyRead_Length);
-                                    MyObj_ArrD_UART.Add(My_Data);
+                                    lock (MyObj_ArrD_UART.SyncRoot) MyObj_ArrD_UART.Add(My_Data);
                                     R_Total += MyRead_Length;
                                 }
                                 if (ChkRun_T_State == 3) ChkRun_T_State = 2;
@@ -310,7 +310,7 @@ namespace SybeVia {
                                         // Each read is stored as its own array and the timer only
                                         // reads it, so data moves from this thread to the UI in
                                         // whole chunks.
-                                        MyObj_ArrD_UART.Add(My_Data);
+                                        lock (MyObj_ArrD_UART.SyncRoot) MyObj_ArrD_UART.Add(My_Data);
 
                                         R_Total += MyRead_Length;
                                     }
@@ -375,7 +375,8 @@ namespace SybeVia {
                         // twice.
                         for (int j = MyObj_ArrD_UART.Count; ObjArrayIndex < j; ObjArrayIndex++) {
 
-                            byte[] rByte_Tmp = (byte[])MyObj_ArrD_UART[ObjArrayIndex];
+                            byte[] rByte_Tmp;
+                            lock (MyObj_ArrD_UART.SyncRoot) rByte_Tmp = (byte[])MyObj_ArrD_UART[ObjArrayIndex];
                             
                             foreach (byte data in rByte_Tmp) {
 
@@ -477,8 +478,12 @@ namespace SybeVia {
                                 B_1310 = 0;
                             }
                             if (WaitCount > 50) {
-                                MyObj_ArrD_UART.Clear();
-                                ObjArrayIndex = 0;
+                                lock (MyObj_ArrD_UART.SyncRoot) {
+                                    if (ObjArrayIndex >= MyObj_ArrD_UART.Count) {
+                                        MyObj_ArrD_UART.Clear();
+                                        ObjArrayIndex = 0;
+                                    }
+                                }
                                 WaitCount = 0;
                             }
                         }
