@@ -1279,8 +1279,7 @@ namespace SybeVia
         /// <summary>
         /// MS handlers work per channel. The two characters after the seven-character prefix are
         /// treated as a channel number and echoed into the reply, so "{MS001R03}" returns
-        /// "{MS001R03,1}". The order must carry at least nine characters before the closing brace
-        /// check allows it through, or Substring(7, 2) throws.
+        /// "{MS001R03,1}". An order shorter than nine characters gets an NG reply.
         /// </summary>
         private static string MS001(string Order)
         {
@@ -1576,9 +1575,9 @@ namespace SybeVia
             }
             else if (Order.Substring(0, 7) == "{ME001W")
             {
-                // The character at index 6 of the order is echoed into the reply. For any order
-                // that reached this branch, that character is the action letter itself.
-                return "{ME001W" + Order.Substring(6, 1) + ",OK}";
+                // The character at index 7 of the order, the first after the action letter, is
+                // echoed into the reply.
+                return "{ME001W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME001?0}")
             {
@@ -1601,7 +1600,7 @@ namespace SybeVia
             }
             else if (Order.Substring(0, 7) == "{ME002W")
             {
-                return "{ME002W" + Order.Substring(6, 1) + ",OK}";
+                return "{ME002W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME002?0}")
             {
@@ -1618,18 +1617,18 @@ namespace SybeVia
         }
         /// <summary>
         /// From ME003 onward, reads match on prefix, so "{ME003R2}" also gets a fixed reply with
-        /// the character at index 6 echoed. Range and default queries still accept only the exact
+        /// the character at index 7 echoed. Range and default queries still accept only the exact
         /// "0" form.
         /// </summary>
         private static string ME003(string Order)
         {
             if (Order.Substring(0, 7) == "{ME003R")
             {
-                return "{ME003R" + Order.Substring(6,1) + ",1,48}";
+                return "{ME003R" + Order.Substring(7,1) + ",1,48}";
             }
             else if (Order.Substring(0, 7) == "{ME003W")
             {
-                return "{ME003W" + Order.Substring(6, 1) + ",OK}";
+                return "{ME003W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME003?0}")
             {
@@ -1648,11 +1647,11 @@ namespace SybeVia
         {
             if (Order.Substring(0, 7) == "{ME004R")
             {
-                return "{ME004R" + Order.Substring(6, 1) + ",#000000}";
+                return "{ME004R" + Order.Substring(7, 1) + ",#000000}";
             }
             else if (Order.Substring(0, 7) == "{ME004W")
             {
-                return "{ME004W" + Order.Substring(6, 1) + ",OK}";
+                return "{ME004W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME004?0}")
             {
@@ -1671,11 +1670,11 @@ namespace SybeVia
         {
             if (Order.Substring(0, 7) == "{ME005R" )
             {
-                return "{ME005R" + Order.Substring(6, 1) + ",20,3,ABC}";
+                return "{ME005R" + Order.Substring(7, 1) + ",20,3,ABC}";
             }
             else if (Order.Substring(0, 7) == "{ME005W")
             {
-                return "{ME005W" + Order.Substring(6, 1) + ",OK}";
+                return "{ME005W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME005?0}")
             {
@@ -1692,8 +1691,8 @@ namespace SybeVia
         }
 
         /// <summary>
-        /// ME006 and ME007 echo three characters starting at index 6. That means the order needs at
-        /// least nine characters, or Substring(6, 3) throws. For example "{ME006R12}" returns
+        /// ME006 and ME007 echo three characters starting at index 6. An order shorter than nine
+        /// characters gets an NG reply. For example "{ME006R12}" returns
         /// "{ME006RR12,10,1,A,1}".
         /// </summary>
         private static string ME006(string Order)
@@ -1746,11 +1745,11 @@ namespace SybeVia
         {
             if (Order.Substring(0, 7) == "{ME008R")
             {
-                return "{ME008R" + Order.Substring(6, 1) + ",4,1434}";
+                return "{ME008R" + Order.Substring(7, 1) + ",4,1434}";
             }
             else if (Order.Substring(0, 7) == "{ME008W")
             {
-                return "{ME008W" + Order.Substring(6, 1) + ",OK}";
+                return "{ME008W" + Order.Substring(7, 1) + ",OK}";
             }
             else if (Order == "{ME008?0}")
             {
@@ -1995,6 +1994,11 @@ namespace SybeVia
                 // one of the three exact commands above falls through to the empty reply.
                 if (Order.Length > 7)
                 {
+                    // MS0 and ME0 orders carry a barcode ID or an index after the action letter.
+                    if (Order.Length < 9 && (Order.Substring(0, 4) == "{MS0" || Order.Substring(0, 4) == "{ME0"))
+                    {
+                        return Order.Substring(0, 6) + "WNG}";
+                    }
                     if (Order.Substring(0, 6) == "{M ASK")
                     {
                         return M_ASK(Order);
