@@ -668,6 +668,8 @@ namespace BrideTo
             catch (Exception)
             {
                 ChkRun_T_State = 0;
+                Obj_Communication.ReceiveLen = 0;
+                ThreadShow = false;
             }
         }
         
@@ -822,6 +824,7 @@ namespace BrideTo
                         W_A = HID_ReadCheck(false);
                         if (MyParameter.blWin_DebugShow && W_A != 0) MyParameter.Obj_ShowDebugWin.ShowStr("ErrorHID\r\n", true);
                     }
+                    if (W_A != 0x00) return W_A;
                 }
                 else
                 {
@@ -855,6 +858,7 @@ namespace BrideTo
                 foreach (Byte B in A)
                 {
                     H = B;
+                    if (R_Len >= RetBuff.Length) Array.Resize(ref RetBuff, RetBuff.Length * 2);
                     RetBuff[R_Len++] = H;
                 }
             }
@@ -1104,11 +1108,11 @@ namespace BrideTo
                     // with 0x01. The next port is taken only when more than one was found.
                     if (Int_Com > 1)
                     {
-                        if (ABC < Int_Com) {
-                            Obj_Communication.PortName = Port_Name_AE[ABC++];
-                        }
                         if (ABC >= Int_Com) {
                             return 0x01;
+                        }
+                        if (ABC < Int_Com) {
+                            Obj_Communication.PortName = Port_Name_AE[ABC++];
                         }
                     }
                     else return 0x01;
@@ -1124,12 +1128,14 @@ namespace BrideTo
                         else MyParameter.LineMessage.Text = System.Text.Encoding.Default.GetString(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         Obj_UART.Write(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         UART_Read();
-                        // UART_Read adds to MyObj_R_Array and does not fill ReceiveBuff. This test
-                        // depends on ReceiveLen as it was left by earlier reads.
-                        if (Obj_Communication.ReceiveLen > 0)
+                        // UART_Read adds to MyObj_R_Array and does not fill ReceiveBuff, so the
+                        // unparsed chunks are joined and tested here.
+                        Int32 RL = 0;
+                        Byte[] RB = Read_Communication(ref RL);
+                        if (RL > 0)
                         {
                             OBJ_OrderCheck Obj_C = new OBJ_OrderCheck();
-                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(Obj_Communication.ReceiveBuff, 0, Obj_Communication.ReceiveLen).Trim('\0')) == 0x00)
+                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(RB, 0, RL).Trim('\0')) == 0x00)
                                 return 0x00;
                         }
                     }
@@ -1162,11 +1168,11 @@ namespace BrideTo
                 // With only one port listed the search returns 0x01 before any port is opened.
                 if (Int_Com > 1)
                 {
-                    if (ABC < Int_Com) {
-                        Obj_Communication.PortName = (String)(MyParameter.MB_COMx[ABC++]);
-                    }
                     if (ABC >= Int_Com) {
                         return 0x01;
+                    }
+                    if (ABC < Int_Com) {
+                        Obj_Communication.PortName = (String)(MyParameter.MB_COMx[ABC++]);
                     }
                 }
                 else return 0x01;
@@ -1180,10 +1186,12 @@ namespace BrideTo
                         else MyParameter.LineMessage.Text = System.Text.Encoding.Default.GetString(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         Obj_UART.Write(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         UART_Read();
-                        if (Obj_Communication.ReceiveLen > 0)
+                        Int32 RL = 0;
+                        Byte[] RB = Read_Communication(ref RL);
+                        if (RL > 0)
                         {
                             OBJ_OrderCheck Obj_C = new OBJ_OrderCheck();
-                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(Obj_Communication.ReceiveBuff, 0, Obj_Communication.ReceiveLen).Trim('\0')) == 0x00)
+                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(RB, 0, RL).Trim('\0')) == 0x00)
                                 return 0x00;
                         }
                     }
