@@ -314,10 +314,10 @@ namespace BrideTo
                     if (sValue.Substring(6, 2) != sValue2.Substring(6, 2))
                         output += "   Data Length : " + MyObj_Show.Show04Tab143(1) + "\r\n";
 
-                    // Parity is the 3-bit field at bits 3..1 and stop bits are bits 6..5. This
-                    // overlaps the data length field at bits 1..0 by one bit, so a change in bit 1
-                    // reports both lines.
-                    if (sValue.Substring(4, 3) != sValue2.Substring(4, 3))
+                    // Parity is the 3-bit field at bits 4..2 and stop bits are bits 6..5. This
+                    // sits just above the data length field at bits 1..0, so the fields do not
+                    // overlap.
+                    if (sValue.Substring(3, 3) != sValue2.Substring(3, 3))
                         output += "   Data Parity : " + MyObj_Show.Show04Tab143(4) + "\r\n";
 
                     if (sValue.Substring(1, 2) != sValue2.Substring(1, 2))
@@ -563,7 +563,7 @@ namespace BrideTo
                 else if (MyParameter.BarcodeSetTable[3, 150] == 7 &&
                          MyParameter.Check_RunLineType("0000010000"))
                 {
-                    if (sValue.Substring(2, 1) != sValue2.Substring(2, 1))
+                    if (sValue.Substring(3, 1) != sValue2.Substring(3, 1))
                         output += "   Infrared Sensor Status : " + MyObj_Show.ConversionBinary(173, 4, 3) + "\r\n";
                 }
                 else if (MyParameter.BarcodeSetTable[3, 150] == 7 &&
