@@ -296,8 +296,8 @@ namespace BrideTo
                     }
                 ItemClone[26] = true;
                 }
-            // All four location lines are gated by the same MatchParameter check on column 82, so
-            // they are listed together or not at all.
+            // Each location line is gated by the MatchParameter check on its own column, 82 to 85,
+            // so each is listed on its own.
             if (OBJ_Parameter.MR_XXX[4, 82] == 1)
                 {
                 if (this.ShowOrder.MatchParameter(2, 82, 0, 1))
@@ -305,17 +305,17 @@ namespace BrideTo
                     blClone = true;
                     this.ShowCloneText = this.ShowCloneText + "   Top Scan Location : " + this.ShowOrder.Show_ConversionTime(2, 82, 0, 4) + "\r\n";
                     }
-                if (this.ShowOrder.MatchParameter(2, 82, 0, 1))
+                if (this.ShowOrder.MatchParameter(2, 83, 0, 1))
                     {
                     blClone = true;
                     this.ShowCloneText = this.ShowCloneText + "   Bottom Scan Location : " + this.ShowOrder.Show_ConversionTime(2, 83, 0, 4) + "\r\n";
                     }
-                if (this.ShowOrder.MatchParameter(2, 82, 0, 1))
+                if (this.ShowOrder.MatchParameter(2, 84, 0, 1))
                     {
                     blClone = true;
                     this.ShowCloneText = this.ShowCloneText + "   Left Scan Location : " + this.ShowOrder.Show_ConversionTime(2, 84, 0, 4) + "\r\n";
                     }
-                if (this.ShowOrder.MatchParameter(2, 82, 0, 1))
+                if (this.ShowOrder.MatchParameter(2, 85, 0, 1))
                     {
                     blClone = true;
                     this.ShowCloneText = this.ShowCloneText + "   Right Scan Location : " + this.ShowOrder.Show_ConversionTime(2, 85, 0, 4) + "\r\n";
