@@ -324,7 +324,7 @@ namespace BrideTo
 
                 if (bShowKey[7])
                 {
-                    bTemp = OBJ_Parameter.MS_XXX[3, 5, 11];
+                    bTemp = OBJ_Parameter.MS_XXX[3, bIndex, 11];
                     if (bTemp == 0) bTemp = 48;
                     sData += "08," + MyParameter.ByteString(bTemp) + ";";
                 }
