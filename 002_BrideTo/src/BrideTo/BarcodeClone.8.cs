@@ -72,7 +72,7 @@ namespace BrideTo
             Clone_MS_Barcode(74, "Data Matrix", "{MSA74W", Mode);
             Clone_MS_Barcode(75, "Maxicode", "{MSA75W", Mode);
             Clone_MS_Barcode(76, "Han Xin Code", "{MSA76W", Mode);
-            Clone_MS_Barcode(77, "Codablock A", "a{MSA77W", Mode);
+            Clone_MS_Barcode(77, "Codablock A", "{MSA77W", Mode);
             Clone_MS_Barcode(78, "Codablock F", "{MSA78W", Mode);
             Clone_MS_Barcode(79, "Aztec Code", "{MSA79W", Mode);
             Clone_MS_Barcode(80, "TLC-39", "{MSA80W", Mode);
