@@ -113,11 +113,18 @@ namespace BrideTo {
                 // A character with no pattern returns "", so only the white gap is drawn for it.
                 string EnBarCode = BarcodeStr(sData.Substring(LC1, 1));
                 // Every character starts with a black element, and the colour flips after each
-                // digit of the pattern, including across 18-digit patterns.
+                // digit of the pattern. An 18-digit pattern is two characters, so its second half
+                // follows a white gap and starts black again.
                 bool bwColor = true;
                 myPen = new Pen(Color.Black, 1);
                 for (int LC2 = 0; LC2 < EnBarCode.Length; LC2++)
                 {
+                    if (LC2 == 9)
+                    {
+                        LinePoint += LineS;
+                        bwColor = true;
+                        myPen = new Pen(Color.Black, 1);
+                    }
                     if (EnBarCode.Substring(LC2, 1) == "1")
                     {
                         for (int LC3 = 0; LC3 < LineMany; LC3++)
@@ -408,10 +415,11 @@ namespace BrideTo {
                                 }
 
                             }
-                            // After the loop, CountByte points at the last "}" used, or at the end
-                            // of the text, so whatever follows it becomes the final QR code; an
-                            // empty remainder draws nothing.
-                            ClearStrByte = TextClone.Substring(CountByte + 1, TextClone.Length - (CountByte + 1));
+                            // After the loop, CountByte points at the last "}" used, so whatever
+                            // follows it becomes the final QR code, or at the end of the text, so
+                            // the accumulated piece is drawn; an empty remainder draws nothing.
+                            if (CountByte < TextClone.Length)
+                                ClearStrByte = TextClone.Substring(CountByte + 1, TextClone.Length - (CountByte + 1));
                             if (ClearStrByte.Length > 0) DrawQR_Barcode(ClearStrByte);
                         }
                         else DrawQR_Barcode(TextClone);
