@@ -210,7 +210,7 @@ namespace BrideTo
                 {
                     Properties.Settings.Default.Sys_rInterface = 0;
                     Properties.Settings.Default.Sys_rCommPort = cmb_Comm.Text;
-                    Properties.Settings.Default.Sys_rDelayRS232 = Convert.ToInt32(txt_Delay.Text, 10);
+                    Properties.Settings.Default.Sys_rDelayRS232 = ReadDelay(Properties.Settings.Default.Sys_rDelayRS232);
                     Properties.Settings.Default.Sys_UpdatePath = txt_FilePath.Text;
 
                     // Port parameters are saved only for MTO and X-Modem. Y-modem uses fixed
@@ -239,13 +239,13 @@ namespace BrideTo
             else if (cmb_Communication.Text == "USB-HID")
             {
                 Properties.Settings.Default.Sys_rInterface = 1;
-                Properties.Settings.Default.Sys_rDelayUSB = Convert.ToInt32(txt_Delay.Text, 10);
+                Properties.Settings.Default.Sys_rDelayUSB = ReadDelay(Properties.Settings.Default.Sys_rDelayUSB);
             }
             else
             {
                 Properties.Settings.Default.Sys_rInterface = 2;
 
-                Properties.Settings.Default.Sys_rDelayPS2 = Convert.ToInt32(txt_Delay.Text, 10);
+                Properties.Settings.Default.Sys_rDelayPS2 = ReadDelay(Properties.Settings.Default.Sys_rDelayPS2);
             }
 
             Properties.Settings.Default.Run_LineMode = tscb_MachineType.Text;
@@ -296,6 +296,11 @@ namespace BrideTo
         #endregion
 
         #region Value
+        private int ReadDelay(int Saved)
+        {
+            int Value;
+            return int.TryParse(txt_Delay.Text, out Value) ? Value : Saved;
+        }
         private void EnableState(bool State)
         {
             cmb_BaudRate.Enabled = State;
