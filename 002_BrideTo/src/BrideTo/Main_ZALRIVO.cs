@@ -743,7 +743,7 @@ namespace BrideTo {
         }
         private void listView1_KeyPress(object sender,
                 KeyPressEventArgs e) {
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == 13 && listView1.FocusedItem != null) {
                 Run_LV_ItemEnter(listView1.FocusedItem);
             }
         }
@@ -2599,10 +2599,15 @@ namespace BrideTo {
             }
             EnabledFormObj(true);
             MyParameter.RunMachineLineS(Settings.Default.Run_LineType);
-            // Setting Text here raises tscb_MachineType_TextChanged, since NotRunChang is false
-            // after startup.
+            // NotRunChang is held true while Text is set here, so tscb_MachineType_TextChanged
+            // does not reset the working row that was just read; the line's defaults and options
+            // are set as that handler sets them.
             if (tscb_MachineType.Text != Settings.Default.Run_LineMode) {
+                MyParameter.Set_ScannerType();
+                bool NRC = NotRunChang;
+                NotRunChang = true;
                 tscb_MachineType.Text = Settings.Default.Run_LineMode;
+                NotRunChang = NRC;
                 if (tscb_MachineType.Text == "New")
                     tsb_Match.Visible = false;
                 else
@@ -2808,7 +2813,8 @@ namespace BrideTo {
                             MyParameter.LanguageCollectStr[28]);
                         SCC.CloseCommunication();
                     }
-                }
+                } else
+                    SCC.CloseCommunication();
             } else {
                 MyParameter.LineMessage.Text = MyParameter.
                         LanguageCollectStr[28] + " : " +
