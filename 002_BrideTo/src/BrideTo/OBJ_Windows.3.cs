@@ -925,6 +925,11 @@ namespace BrideTo
                     {
                         return Chk70_UHF_Main_AP_TAG(TxtStr);
                     }
+                    if (MyParameter.TreeItemNumber == 71 &&
+                        MyParameter.Is_Run_UHF)
+                    {
+                        return Chk71_UHF_Appication(TxtStr);
+                    }
                     if (MyParameter.TreeItemNumber == 72 &&
                         MyParameter.Is_Run_UHF)
                     {
