@@ -405,7 +405,7 @@ namespace BrideTo
                 CheckData.Substring(Num, 1) == ":")
                 {
                     // A range that is closed by a separator uses its end value without clamping.
-                    if (TempNum > 0)
+                    if (TempB)
                     {
                         byte i = TempNum;
                         for (; i <= byte.Parse(TempStr); i++)
