@@ -184,8 +184,8 @@ namespace BrideTo
             {
                 StrX[0] = "Strategy T"; StrX[1] = "Strategy H1"; StrX[2] = "Strategy C"; StrX[3] = "Strategy H2"; StrX[4] = "Strategy H3";
                 // When DefaulfBegin is 1, an extra "Strategy C2" pushes H4 to slot 6. With any
-                // other value H4 sits in slot 5. The single mask "1111110" shows six or seven
-                // slots, so in the first case slot 6 stays hidden.
+                // other value H4 sits in slot 5. The mask below shows seven slots in the first
+                // case and six otherwise.
                 if (DefaulfBegin == 1)
                 {
                     StrX[5] = "Strategy C2"; StrX[6] = "Strategy H4";
@@ -311,7 +311,7 @@ namespace BrideTo
             if (Mode == 112 && OBJ_Parameter.Is2D_N1())
                 Add_ShowItem("111111", "000000", StrX, 0);
             else if (Mode == 136)
-                Add_ShowItem("1111110", "0000000", StrX, 0);
+                Add_ShowItem(DefaulfBegin == 1 ? "1111111" : "1111110", "0000000", StrX, 0);
             else if (Mode == 115 || Mode == 167 || Mode == 137)
                 Add_ShowItem("11111", "00000", StrX, 0);
             else if ((Mode == 112 && OBJ_Parameter.Range_MS_XXX[15, 8] == "0~2") || Mode == 113)
@@ -733,6 +733,7 @@ namespace BrideTo
                 // For table 6 the length byte stored at CheckTab_Place replaces the caller's Len,
                 // and the text itself is read from CheckTab_Index.
                 Len = OBJ_Parameter.ME_XXX[3, MyParameter.CheckTab_Place];
+                TempB = new byte[Len];
             }
             for (int i = 0; i < Len; i++)
             {
