@@ -122,11 +122,11 @@ namespace BrideTo
             else if (e.KeyChar >= (char)Keys.D0 && e.KeyChar <= (char)Keys.D9)
             {
                 // When the value already sits at Maximum, a new digit starts over rather than
-                // appending. 0 jumps to Minimum, and any other digit becomes that digit. The
-                // keystroke is swallowed and the caret is moved to the end.
+                // appending. 0 jumps to Minimum, and any other digit becomes that digit, but no
+                // less than Minimum. The keystroke is swallowed and the caret is moved to the end.
                 if (MyParameter.ObjNUD_Int.Value >= MyParameter.ObjNUD_Int.Maximum) {
                     if (e.KeyChar == (char)Keys.D0) MyParameter.ObjNUD_Int.Value = MyParameter.ObjNUD_Int.Minimum;
-                    else MyParameter.ObjNUD_Int.Value = (decimal)(e.KeyChar - 48); //0 = 48
+                    else MyParameter.ObjNUD_Int.Value = Math.Max((decimal)(e.KeyChar - 48), MyParameter.ObjNUD_Int.Minimum); //0 = 48
                     e.KeyChar = (char)0;
                     SendKeys.Send("{END}");
                     return; 

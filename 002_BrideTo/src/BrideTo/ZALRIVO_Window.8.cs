@@ -136,7 +136,7 @@ namespace BrideTo
             } else if (e.KeyChar >= 48 && e.KeyChar <= 57) {
                 if (MyParameter.ObjNUD_Int.Value >= MyParameter.ObjNUD_Int.Maximum) {
                     if (e.KeyChar == 48) MyParameter.ObjNUD_Int.Value = MyParameter.ObjNUD_Int.Minimum;
-                    else MyParameter.ObjNUD_Int.Value = (e.KeyChar - 48);
+                    else MyParameter.ObjNUD_Int.Value = Math.Max(e.KeyChar - 48, MyParameter.ObjNUD_Int.Minimum);
                     e.KeyChar = (Char)0; SendKeys.Send("{END}");
                 }
                 else
