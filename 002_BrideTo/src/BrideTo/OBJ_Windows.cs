@@ -281,9 +281,9 @@ namespace BrideTo
             }
             else if ((TxtStr == "Power-off Timeout (mm:ss)"))
             {
-                // Unlike the other entries here, position 6 is not in table 1. It points into
-                // whichever table Check_Tab_Num holds, which is 1 in this method. Chk01_GeneralSet
-                // uses table 3 for the same name.
+                // Unlike the other entries here, position 6 is not in table 1. It is in table 3,
+                // as Chk01_GeneralSet also uses for the same name.
+                MyParameter.Check_Tab_Num = 3;
                 MyParameter.CheckTab_Place = 6;
                 // Two bytes hold the timeout, entered as two-digit fields, and the numbering
                 // starts at 0 rather than at '0'.
@@ -909,8 +909,8 @@ namespace BrideTo
             }
             else if ((TxtStr == "Scan Interval"))
             {
-                // This branch does not set Check_Tab_Num, so the table number left by an earlier
-                // mapping is used with position 15.
+                // Scan Interval lives in table 2 at position 15.
+                MyParameter.Check_Tab_Num = 2;
                 MyParameter.CheckTab_Place = 15;
                 NUD_Min = OBJ_Parameter.ReturnRange(OBJ_Parameter.Range_MR_XXX[15], 0);
                 NUD_Max = OBJ_Parameter.ReturnRange(OBJ_Parameter.Range_MR_XXX[15], 1);
