@@ -350,9 +350,13 @@ namespace BrideTo
             {
                 for (i = 0; i < Edit_listBox1.Items.Count; i++) sText += Edit_listBox1.Items[i].ToString();
                 // The count is taken in bytes from the system ANSI code page, so it can differ
-                // from the character count. The (byte) cast below keeps only the low 8 bits of a
-                // length over 255.
+                // from the character count. The text must fit the 200-slot area.
                 byte[] bText = Encoding.Default.GetBytes(sText);
+                if (bText.Length > 200)
+                {
+                    MessageBox.Show("The command text is longer than 200 bytes. Please remove some items.");
+                    return;
+                }
 
                 OBJ_Parameter.ME_XXX[3, MyParameter.CheckTab_Place] = (byte)bText.Length;
                 for (i = 0; i < bText.Length; i++) OBJ_Parameter.ME_XXX[3, MyParameter.CheckTab_Index + i] = bText[i];
