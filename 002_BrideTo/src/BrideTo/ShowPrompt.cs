@@ -1827,7 +1827,7 @@ namespace BrideTo
                 // characters.
                 if (TxtStr.Substring(TxtStr.Length - 5, 5) == "State")
                     ObjText.Text = TxtStr.Substring(0, TxtStr.Length - 6) + MyParameter.LanguageCollectStr[143];
-                else if (TxtStr.Substring(0, 13) == "Set Code ID (")
+                else if (TxtStr.Length > 13 && TxtStr.Substring(0, 13) == "Set Code ID (")
                     ObjText.Text = TxtStr.Substring(13, TxtStr.Length - 14) + MyParameter.LanguageCollectStr[147];
                 else ObjText.Text = TxtStr;
                 // Every path in the fallback ends with the [111] line. The ListShowPrompt closing
