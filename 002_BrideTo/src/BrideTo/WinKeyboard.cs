@@ -261,6 +261,15 @@ namespace BrideTo
             else
               DT[Pnt_SW_DT++] = MyParameter.Swap_Byte(txt_Input.Text.Substring(Count, 1).ToString());
 
+            // A token still open at the end of the text falls back to a literal "[" the same way.
+            if (CHK > 0 && Count == txt_Input.TextLength - 1)
+            {
+              Count = CHK_Pnt;
+              DT[Pnt_SW_DT++] = 0x5B;
+              SW_DT = "";
+              CHK = 0;
+            }
+
             // Mode 3 has only two slots (141 and 139), so conversion stops after two bytes.
             if (MyParameter.bRunType == 3 && Pnt_SW_DT > 1)
               break;
