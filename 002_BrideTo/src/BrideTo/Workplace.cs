@@ -299,7 +299,7 @@ namespace BrideTo
 			listView1.Focus();		//必須
 			// ShowIndex is a row number from the previous page and may not exist after the list is
 			// rebuilt.
-			if(ShowIndex > listView1.Items.Count) return;
+			if(ShowIndex >= listView1.Items.Count) return;
 				listView1.Items[ShowIndex].Focused = true;
 				listView1.Items[ShowIndex].Selected = true;
 			listView1.Items[ShowIndex].EnsureVisible();
@@ -497,6 +497,7 @@ namespace BrideTo
 
 		private void Run_Workplace_ItemEnter(ListViewItem ObjLVI)
 		{
+			if(ObjLVI == null) return;
 			ShowIndex = ObjLVI.Index;
 			//
 			switch(ShowIndex)
@@ -587,6 +588,7 @@ namespace BrideTo
 
 		private void Run_Other_ItemEnter(ListViewItem ObjLVI)
 		{
+			if(ObjLVI == null) return;
 			ShowIndex = ObjLVI.Index;
 			// A row index below zero means the item is not in the list, so there is no entry to
 			// edit.
