@@ -17,6 +17,8 @@ namespace BrideTo
 
         private bool WriteObjComboBox()
         {
+            // Empty typed text keeps the editor open.
+            if (KeyInputState && MyParameter.ObjComboBox.Text.Length == 0) return false;
             // Stays 0 when item 112 is reached without Is2D_N1 and no later branch matches first.
             // In every other case a Swap_ result replaces it.
             byte TempNum = 0;

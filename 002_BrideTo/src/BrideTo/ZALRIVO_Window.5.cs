@@ -828,13 +828,18 @@ namespace BrideTo
                 }
                 else if ((MyParameter.CheckTab_Place == 0xab) && (MyParameter.IsMT820x(1) || ((BrideTo.Properties.Settings.Default.Run_LineType == 7) && (MyParameter.VersionNumber(6, 2) > 1))))
                 {
-                    BarcodeSet = (byte)(InputIndex + 1);
+                    BarcodeSet = (MyParameter.ObjComboBox.SelectedIndex >= 0) ? (byte)(MyParameter.ObjComboBox.SelectedIndex + 1) : InputIndex;
                 }
                 else if (KeyInputState)
                 {
                     // Typed values can carry the "*" default marker, which is removed before
-                    // parsing. byte.Parse throws on empty text or values above 255.
-                    if (MyParameter.ObjComboBox.Text.Substring(0, 1) == "*")
+                    // parsing. Empty text keeps the editor open. byte.Parse throws on a bare marker
+                    // or values above 255.
+                    if (MyParameter.ObjComboBox.Text.Length == 0)
+                    {
+                        return false;
+                    }
+                    else if (MyParameter.ObjComboBox.Text.Substring(0, 1) == "*")
                     {
                         BarcodeSet = byte.Parse(MyParameter.ObjComboBox.Text.Substring(1, MyParameter.ObjComboBox.Text.Length - 1));
                     }
