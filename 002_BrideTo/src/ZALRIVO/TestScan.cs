@@ -756,8 +756,8 @@ namespace BrideTo
         }
 
         /// <summary>
-        /// Runs on a serial-port thread, and DrawColor(4) there sets the CTS label image from that
-        /// thread.
+        /// Runs on a serial-port thread, and DrawColor(4) is passed to the UI thread to set the CTS
+        /// label image.
         /// </summary>
         private void serialPort1_PinChanged(object sender, SerialPinChangedEventArgs e)
         {
@@ -767,7 +767,7 @@ namespace BrideTo
                     return;
 
                 case SerialPinChange.CtsChanged:
-                    this.DrawColor(4);
+                    this.BeginInvoke(new MethodInvoker(() => this.DrawColor(4)));
                     return;
             }
         }
