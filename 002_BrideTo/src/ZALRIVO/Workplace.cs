@@ -132,7 +132,7 @@ public partial class Workplace : Form
      if( lv_ItemNumber == 3 )  Show_MessageData();else Show_MainWorkplace();
 
      listView1.Focus();
-     if(ShowIndex <= listView1.Items.Count)
+     if(ShowIndex < listView1.Items.Count)
        {
         listView1.Items[ShowIndex].Focused  = true;
         listView1.Items[ShowIndex].Selected = true;
@@ -286,7 +286,7 @@ public partial class Workplace : Form
     }
   private void listView1_KeyPress(object sender, KeyPressEventArgs e)
     {
-     if(e.KeyChar == 0x0d)
+     if(e.KeyChar == 0x0d && listView1.FocusedItem != null)
        {
         if(lv_ItemNumber == 0)   Run_Workplace_ItemEnter(listView1.FocusedItem);
         else Run_Other_ItemEnter(listView1.FocusedItem);
