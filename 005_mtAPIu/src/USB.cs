@@ -617,9 +617,9 @@ namespace mtAPIu
                             if (!W_6Ack()) break;
                     }
                 }
-                // The result is kept only when the loop ended with f past Fc. A break on a short
-                // read or a failed ACK leaves f at or below Fc, and the result is "Fail".
-                if (f > Fc)
+                // The result is kept only when the loop ended with f at or past Fc. A break on a short
+                // read or a failed ACK leaves f below Fc, and the result is "Fail".
+                if (f >= Fc)
                 {
                     f = 0;
                     for (; f < rStr.Length; f += 2)
