@@ -274,7 +274,8 @@ namespace Tests
                 Func<int, byte[]> read = n => { var b = new byte[n]; for (int i = 0; i < n;) i += input.Read(b, i, n - i); return b; };
                 Action<byte> send = b => { output.WriteByte(b); output.Flush(); };
                 var script = new Thread(() => { try {
-                    send(0x20);   // a boot message: the link check then needs no wake-up space
+                    while (read(1)[0] != 0x20) { }
+                    send(0x20);   // the answer to the wake-up space
                     while (read(1)[0] != 0x31) { }
                     send(0x43);
                     Thread.Sleep(1200);

@@ -91,10 +91,10 @@ namespace Uart_Ymode
             switch (e.EventType)
             {
                 case SerialPinChange.CtsChanged:
-                    Check_UART_State(3); 
+                    this.BeginInvoke((MethodInvoker)delegate { Check_UART_State(3); });
                     break;
                 case SerialPinChange.DsrChanged:
-                    Check_UART_State(4); 
+                    this.BeginInvoke((MethodInvoker)delegate { Check_UART_State(4); });
                     break;
             }
         }
@@ -296,6 +296,7 @@ namespace Uart_Ymode
         {
             byte[] ByteArray = new byte[1];
             bool NumComplete = false;
+            ReadNum = 0;
             WaitRun = 1;
             while (WaitRun < 3000)
             {
@@ -457,10 +458,9 @@ namespace Uart_Ymode
         {            
             byte[] ByteArray = new byte[128];
             byte[] LdName = Encoding.Default.GetBytes(oFileName + " " + MaxSize);            
-            // Overwrites the space between name and size with a zero byte. The index counts
-            // characters, while LdName counts encoded bytes, so a name with multibyte characters
-            // puts this zero inside the name instead.
-            LdName[oFileName.Length] = 0 ;
+            // Overwrites the space between name and size with a zero byte. The index is the
+            // encoded byte length of the name, so it matches the byte layout of LdName.
+            LdName[Encoding.Default.GetByteCount(oFileName)] = 0 ;
 
             if ( !CheckReply(100,2) ) return false;
             for (int i = 0 ; i<3 ; i++)
@@ -536,6 +536,7 @@ namespace Uart_Ymode
                             }
                             else
                             {
+                                TSMI_CommPort.Enabled = false;
                                 toolStripProgressBar1.Visible = true;
                                 toolStripProgressBar1.Maximum = UpdateBuf.Length;
                                 SendCount = 0;
@@ -582,6 +583,7 @@ namespace Uart_Ymode
                                             txt_Show.SelectedText = "更新失敗.\r\n";
                                             MessageBox.Show("更新失敗.");
                                             TSMI_Flash.Enabled = true;
+                                            TSMI_CommPort.Enabled = true;
                                             return;
                                         }
                                     }
@@ -599,6 +601,7 @@ namespace Uart_Ymode
                                 // running.
                                 do
                                 {
+                                    ReadNum = 0;
                                     ByteArray[0] = 0x04;
                                     serialPort1.Write(ByteArray, 0, 1);
                                 } while (!CheckReply(100,3));
