@@ -1124,6 +1124,7 @@ namespace UHF_TAG_AP
             CB_Bank.Items.Clear();
             CB_Bank.Text = "USER";
             CB_Bank.Enabled = true;
+            txt_AccessPW.Enabled = true;
             CB_Lock.Text = "";
             if (TSCB_rMode.Text == "Kill")
                 ShowKillItem();
@@ -1249,12 +1250,12 @@ namespace UHF_TAG_AP
                 e.KeyChar = (char)0;
         }
         /// <summary>
-        /// Allows backspace, '.', A–F and 0–9, and turns a–f into upper case. Every other key is
+        /// Allows backspace, A–F and 0–9, and turns a–f into upper case. Every other key is
         /// swallowed by setting the key character to 0.
         /// </summary>
         private void Hexadecimal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 8 || e.KeyChar == 46)
+            if (e.KeyChar == 8)
             { }
             else if (e.KeyChar > 64 && e.KeyChar < 71)
             { }
