@@ -88,6 +88,13 @@ namespace Tests
             Assert.Equal(60, MyParameter.BarcodeSetTable[1, 166]);
             Assert.Equal(Row(1), Row(3));
             Assert.Equal((byte)0, Settings["Sys_rInterface"]);
+
+            // A machine type saved in the connect dialog is taken after the read, which it keeps.
+            Settings["Run_LineMode"] = "CCD";
+            Settings["Run_LineType"] = (byte)3;
+            Assert.Equal(L(192), Retrieve(m));
+            Assert.Equal("CCD", F<ToolStripComboBox>(m, "tscb_MachineType").Text);
+            Assert.Equal(Row(1), Row(3));
         }
 
         /// <summary>

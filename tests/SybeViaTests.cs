@@ -442,6 +442,8 @@ namespace Tests
             Assert.Equal("{MS001R21,1}", OrderCheck.Command("{MS001R21}"));
             Assert.Equal("{MS004W05,OK}", OrderCheck.Command("{MS004W05,1}"));
             Assert.StartsWith("{MSA05R01,1;", OrderCheck.Command("{MSA05R}"));
+            Assert.Equal("{ME003R2,1,48}", OrderCheck.Command("{ME003R2}"));
+            Assert.Equal("{MS002WNG}", OrderCheck.Command("{MS002R}"));
         }
 
         [Fact]
@@ -493,6 +495,16 @@ namespace Tests
                 Assert.Equal("MSA05", Field<ToolStripComboBox>(dialog, "TSCB_TypeCode").Text);
                 Assert.Equal("Codabar-\"05\"", Field<ToolStripComboBox>(dialog, "TSCB_BarID").Text);
                 Assert.True(Field<ToolStripComboBox>(dialog, "TSCB_BarID").Enabled);
+            }
+            // A saved order without a listed barcode ID keeps the first type, which the templates need.
+            foreach (string order in new[] { "{MS001R}", "{MS001W99,1}" })
+            {
+                Settings["My_Order"] = order;
+                using (var dialog = new Command())
+                {
+                    Call(dialog, "Command_Load", null, EventArgs.Empty);
+                    Assert.Equal("Code 39-\"01\"", Field<ToolStripComboBox>(dialog, "TSCB_BarID").Text);
+                }
             }
         }
     }
