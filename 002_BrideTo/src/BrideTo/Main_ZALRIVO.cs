@@ -2604,10 +2604,10 @@ namespace BrideTo {
             // are set as that handler sets them.
             if (tscb_MachineType.Text != Settings.Default.Run_LineMode) {
                 MyParameter.Set_ScannerType();
-                bool NRC = NotRunChang;
+                bool KeepNotRunChang = NotRunChang;
                 NotRunChang = true;
                 tscb_MachineType.Text = Settings.Default.Run_LineMode;
-                NotRunChang = NRC;
+                NotRunChang = KeepNotRunChang;
                 if (tscb_MachineType.Text == "New")
                     tsb_Match.Visible = false;
                 else

@@ -644,10 +644,10 @@ namespace BrideTo
                             // Number of idle ticks before leftover chunks are dropped: WaitDelay/2
                             // when set, else 30 for HID or 10 for serial. At 150 ms a tick,
                             // WaitDelay 1000 gives 500 ticks.
-                            Int32 JoA = 10;
-                            if (Obj_Communication.WaitDelay > 0) JoA = Obj_Communication.WaitDelay / 2;
-                            else if (Obj_Communication.InterfaceType == 1) JoA = 30;
-                            if ((++CountThread) > JoA)
+                            Int32 IdleTicks = 10;
+                            if (Obj_Communication.WaitDelay > 0) IdleTicks = Obj_Communication.WaitDelay / 2;
+                            else if (Obj_Communication.InterfaceType == 1) IdleTicks = 30;
+                            if ((++CountThread) > IdleTicks)
                             {
                                 if (Obj_Communication.ReceiveLen > 0)
                                 {
@@ -1039,15 +1039,14 @@ namespace BrideTo
                 else Port_Name_AE[Int_Com++] = rs;   // Mono's /dev/tty* names, as listed
             }
 
-            Int32 ABC = 0;
+            Int32 PortIndex = 0;
             Boolean cbq = false;
             Boolean ChkB_Ct = false;
-            String Fdw = Obj_Communication.PortName;
             // "X" is a marker so the first pass sets up 9600 8N1.
             Obj_Communication.Parity = "X";
             Int32 LK;
-            ABC = 0;
-            for (LK = 0; ABC <= Int_Com; LK++)
+            PortIndex = 0;
+            for (LK = 0; PortIndex <= Int_Com; LK++)
             {
                 if (Obj_Communication.Parity == "X")
                 {
@@ -1108,11 +1107,11 @@ namespace BrideTo
                     // with 0x01. The next port is taken only when more than one was found.
                     if (Int_Com > 1)
                     {
-                        if (ABC >= Int_Com) {
+                        if (PortIndex >= Int_Com) {
                             return 0x01;
                         }
-                        if (ABC < Int_Com) {
-                            Obj_Communication.PortName = Port_Name_AE[ABC++];
+                        if (PortIndex < Int_Com) {
+                            Obj_Communication.PortName = Port_Name_AE[PortIndex++];
                         }
                     }
                     else return 0x01;
@@ -1130,12 +1129,12 @@ namespace BrideTo
                         UART_Read();
                         // UART_Read adds to MyObj_R_Array and does not fill ReceiveBuff, so the
                         // unparsed chunks are joined and tested here.
-                        Int32 RL = 0;
-                        Byte[] RB = Read_Communication(ref RL);
-                        if (RL > 0)
+                        Int32 R_Len = 0;
+                        Byte[] R_Buff = Read_Communication(ref R_Len);
+                        if (R_Len > 0)
                         {
                             OBJ_OrderCheck Obj_C = new OBJ_OrderCheck();
-                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(RB, 0, RL).Trim('\0')) == 0x00)
+                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(R_Buff, 0, R_Len).Trim('\0')) == 0x00)
                                 return 0x00;
                         }
                     }
@@ -1154,25 +1153,24 @@ namespace BrideTo
             if (MyParameter.MB_COMx.Count < 1) return MyParameter.ASK_MSG;
             Int32 Int_Com = MyParameter.MB_COMx.Count;
 
-            Int32 ABC = 0;
-            String Fdw = Obj_Communication.PortName;
+            Int32 PortIndex = 0;
             Obj_Communication.Baudrate = 9600;
             Obj_Communication.Parity = "None";
             Obj_Communication.DataBit = 8;
             Obj_Communication.StopBit = 1;
 
             Int32 LK;
-            ABC = 0;
-            for (LK = 0; ABC <= Int_Com; LK++)
+            PortIndex = 0;
+            for (LK = 0; PortIndex <= Int_Com; LK++)
             {
                 // With only one port listed the search returns 0x01 before any port is opened.
                 if (Int_Com > 1)
                 {
-                    if (ABC >= Int_Com) {
+                    if (PortIndex >= Int_Com) {
                         return 0x01;
                     }
-                    if (ABC < Int_Com) {
-                        Obj_Communication.PortName = (String)(MyParameter.MB_COMx[ABC++]);
+                    if (PortIndex < Int_Com) {
+                        Obj_Communication.PortName = (String)(MyParameter.MB_COMx[PortIndex++]);
                     }
                 }
                 else return 0x01;
@@ -1186,12 +1184,12 @@ namespace BrideTo
                         else MyParameter.LineMessage.Text = System.Text.Encoding.Default.GetString(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         Obj_UART.Write(Obj_Communication.TransferBuff, 0, Obj_Communication.TransferLen);
                         UART_Read();
-                        Int32 RL = 0;
-                        Byte[] RB = Read_Communication(ref RL);
-                        if (RL > 0)
+                        Int32 R_Len = 0;
+                        Byte[] R_Buff = Read_Communication(ref R_Len);
+                        if (R_Len > 0)
                         {
                             OBJ_OrderCheck Obj_C = new OBJ_OrderCheck();
-                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(RB, 0, RL).Trim('\0')) == 0x00)
+                            if (Obj_C.Chk_rCommand(System.Text.Encoding.Default.GetString(R_Buff, 0, R_Len).Trim('\0')) == 0x00)
                                 return 0x00;
                         }
                     }
