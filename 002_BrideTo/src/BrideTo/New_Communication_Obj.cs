@@ -1110,9 +1110,7 @@ namespace BrideTo
                         if (PortIndex >= Int_Com) {
                             return 0x01;
                         }
-                        if (PortIndex < Int_Com) {
-                            Obj_Communication.PortName = Port_Name_AE[PortIndex++];
-                        }
+                        Obj_Communication.PortName = Port_Name_AE[PortIndex++];
                     }
                     else return 0x01;
                     ChkB_Ct = false;
@@ -1169,9 +1167,7 @@ namespace BrideTo
                     if (PortIndex >= Int_Com) {
                         return 0x01;
                     }
-                    if (PortIndex < Int_Com) {
-                        Obj_Communication.PortName = (String)(MyParameter.MB_COMx[PortIndex++]);
-                    }
+                    Obj_Communication.PortName = (String)(MyParameter.MB_COMx[PortIndex++]);
                 }
                 else return 0x01;
                 if (MyParameter.IsUseBluetooth && MyParameter.blWin_DebugShow) MyParameter.Obj_ShowDebugWin.ShowStr("3 " + Obj_Communication.PortName, true);

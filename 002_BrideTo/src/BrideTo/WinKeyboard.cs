@@ -238,19 +238,7 @@ namespace BrideTo
             else if (CHK > 0)
             {
               SW_DT += txt_Input.Text.Substring(Count, 1).ToString();
-              // CHK counts the "[" plus the characters after it, so reaching 6 means five
-              // characters with no closing "]".
-              if (++CHK > 5)
-              {
-                // Falls back to a literal "[": 0x5B is its ASCII code. Rewinding to the "[" makes
-                // the loop's Count++ resume on the next character, so the abandoned characters are
-                // converted one by one. E.g. "[ABCDEF" yields 0x5B followed by the bytes for A
-                // through F.
-                Count = CHK_Pnt;
-                DT[Pnt_SW_DT++] = 0x5B;
-                SW_DT = "";
-                CHK = 0;
-              }
+              CHK++;
             }
             else if (txt_Input.Text.Substring(Count, 1).ToString() == "[" && CHK == 0)
             {
@@ -261,8 +249,13 @@ namespace BrideTo
             else
               DT[Pnt_SW_DT++] = MyParameter.Swap_Byte(txt_Input.Text.Substring(Count, 1).ToString());
 
-            // A token still open at the end of the text falls back to a literal "[" the same way.
-            if (CHK > 0 && Count == txt_Input.TextLength - 1)
+            // CHK counts the "[" plus the characters after it, so reaching 6 means five
+            // characters with no closing "]"; a token still open at the end of the text ends the
+            // same way. Falls back to a literal "[": 0x5B is its ASCII code. Rewinding to the "["
+            // makes the loop's Count++ resume on the next character, so the abandoned characters
+            // are converted one by one. E.g. "[ABCDEF" yields 0x5B followed by the bytes for A
+            // through F.
+            if (CHK > 5 || (CHK > 0 && Count == txt_Input.TextLength - 1))
             {
               Count = CHK_Pnt;
               DT[Pnt_SW_DT++] = 0x5B;
