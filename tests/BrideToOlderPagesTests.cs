@@ -251,11 +251,12 @@ namespace Tests
             On("SET_CodeType", f =>
             {
                 F<CheckBox[]>(f, "ObjBarcode")[12].Checked = true;
+                F<CheckBox>(f, "ckb_UPCE").Checked = true;
                 Click(f, "tsmi_SaveExit_Click", "tsmi_SaveExit");
             });
             Edit(m, "F-2 Code Type");
-            Assert.Equal(new byte[] { 0, 0x10, 0 }, new[] { Cell(354), Cell(355), Cell(356) });
-            Assert.Equal("Code 39", Value(m, "F-2 Code Type"));
+            Assert.Equal(new byte[] { 0x04, 0x10, 0 }, new[] { Cell(354), Cell(355), Cell(356) });
+            Assert.Equal("UPC-E, Code 39", Value(m, "F-2 Code Type"));
             Select(m, "Data Editing/Format Setting");
             Answer("Yes");
             Edit(m, "F-2 Clear Format");

@@ -667,7 +667,7 @@ namespace BrideTo
         /// <summary>The code types ticked in SET_CodeType's three bytes, in its bit order.</summary>
         private static string CodeTypes(int Place)
         {
-            string[] Names = { "UPC-A", "Code 32", "DataBar Limited", "Full Code39", "UPC-E", "EAN-13", "GS1 DataBar14", "Toshiba Code",
+            string[] Names = { "UPC-A", "Code 32", "UPC-E", "Full Code39", "DataBar Limited", "EAN-13", "GS1 DataBar14", "Toshiba Code",
                 "Interleaved 2 of 5", "Code 11", "Code 128", "Code 93", "Code 39", "Codabar", "MSI - Plessey", "UK - Plessey",
                 "DataBar Expand", "Standard(IATA)", "EAN-8", "EAN-128", "Telepen", "Industial 2 of 5" };
             StringBuilder Types = new StringBuilder();
