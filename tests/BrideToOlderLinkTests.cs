@@ -265,7 +265,7 @@ namespace Tests
             if (failed != null) throw failed;
             Assert.Equal(L(52) + " (Interface : RS232, " + device.Port + ", 9600, None, 8, 1)", title);
             Assert.Equal("A017\rA017\r", shown);
-            Assert.Equal(new byte[] { 0x06, 0x0F }, replies);
+            Assert.Equal(new byte[] { 0x06, 0x15 }, replies);
             Assert.Equal("41 42 ", hex);
             Assert.Equal(shown + hex, saved);
             Assert.Equal("", cleared);

@@ -569,9 +569,9 @@ namespace BrideTo
                             byte[] buffer2 = new byte[1];
                             if (this.tscb_Out.Text == "NAK")
                             {
-                                // The byte written for "NAK" is 0x0F, and any other choice that is
+                                // "NAK" writes the NAK code 0x15, and any other choice that is
                                 // not "None" writes 6.
-                                buffer2[0] = 0x0f;
+                                buffer2[0] = 0x15;
                             }
                             else
                             {
