@@ -424,10 +424,9 @@ namespace SybeVia
             Int16 iRead;
             Int16 Len = 0;
 
-            // Here the try count is My_rDelay itself, not times ten, and a setting of 1 gives no
-            // reads at all because of the pre-decrement.
+            // Here the try count is My_rDelay itself, not times ten.
             int rrTimes = Convert.ToUInt16(Properties.Settings.Default.My_rDelay, 10);
-            while ((--rrTimes) > 0)
+            while ((rrTimes--) > 0)
             {
                 iRead = ReadUsbKb(HID_Handle, Rdbuf, (Int16)(Convert.ToUInt16(Properties.Settings.Default.My_rDelay, 10) * 1000));
                 if (iRead == 9)
