@@ -443,6 +443,8 @@ namespace Tests
             Assert.Equal("{MS004W05,OK}", OrderCheck.Command("{MS004W05,1}"));
             Assert.StartsWith("{MSA05R01,1;", OrderCheck.Command("{MSA05R}"));
             Assert.Equal("{ME003R2,1,48}", OrderCheck.Command("{ME003R2}"));
+            Assert.Equal("{ME006R1,3,10,1,A,1}", OrderCheck.Command("{ME006R1,3}"));
+            Assert.Equal("{ME007W1,4,OK}", OrderCheck.Command("{ME007W1,4,2,AB}"));
             Assert.Equal("{MS002WNG}", OrderCheck.Command("{MS002R}"));
         }
 

@@ -1691,19 +1691,19 @@ namespace SybeVia
         }
 
         /// <summary>
-        /// ME006 and ME007 echo three characters starting at index 6. An order shorter than nine
-        /// characters gets an NG reply. For example "{ME006R12}" returns
-        /// "{ME006RR12,10,1,A,1}".
+        /// ME006 and ME007 echo the index after the action letter, three characters (format,
+        /// comma, block or additional) or fewer where the order ends sooner. An order shorter than
+        /// nine characters gets an NG reply. For example "{ME006R1,3}" returns "{ME006R1,3,10,1,A,1}".
         /// </summary>
         private static string ME006(string Order)
         {
             if (Order.Substring(0, 7) == "{ME006R")
             {
-                return "{ME006R" + Order.Substring(6, 3) + ",10,1,A,1}";
+                return "{ME006R" + Order.Substring(7, System.Math.Min(3, Order.Length - 8)) + ",10,1,A,1}";
             }
             else if (Order.Substring(0, 7) == "{ME006W")
             {
-                return "{ME006W" + Order.Substring(6, 3) + ",OK}";
+                return "{ME006W" + Order.Substring(7, System.Math.Min(3, Order.Length - 8)) + ",OK}";
             }
             else if (Order == "{ME006?0}")
             {
@@ -1722,11 +1722,11 @@ namespace SybeVia
         {
             if (Order.Substring(0, 7) == "{ME007R")
             {
-                return "{ME007R" + Order.Substring(6, 3) + ",5,ABCDE}";
+                return "{ME007R" + Order.Substring(7, System.Math.Min(3, Order.Length - 8)) + ",5,ABCDE}";
             }
             else if (Order.Substring(0, 7) == "{ME007W")
             {
-                return "{ME007W" + Order.Substring(6, 3) + ",OK}";
+                return "{ME007W" + Order.Substring(7, System.Math.Min(3, Order.Length - 8)) + ",OK}";
             }
             else if (Order == "{ME007?0}")
             {
